@@ -1,0 +1,25 @@
+using UnityEngine;
+
+namespace Assets.GameObjects.Action_Bars.Lessons_Center_w_No_Back_Obj_Bar.Children.Back_Button.Template
+{
+    /// <summary>
+    /// Places the back button prefab under the given bar transform and renames it.
+    /// </summary>
+    class Creator
+    {
+        /* Constructor */
+        public Creator() { }
+
+
+
+        /* Instantiate Methods */
+        internal void Create (Transform Lssns_Cntr_w_No_Bck_Obj_Bar_Tform_Ref)
+        {
+            string Back_Button_Prefab_Path = "Action Bars/Lessons Center w No Back Obj Bar/Children/Back Button/Prefab";
+            GameObject Back_Button_Reference;
+            // A missing prefab path makes this null and the rename throw.
+            Back_Button_Reference = Object.Instantiate(Resources.Load(Back_Button_Prefab_Path), Lssns_Cntr_w_No_Bck_Obj_Bar_Tform_Ref) as GameObject;
+            Back_Button_Reference.name = "Back Button";
+        }
+    }
+}

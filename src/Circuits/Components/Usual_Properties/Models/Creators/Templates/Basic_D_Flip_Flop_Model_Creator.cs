@@ -1,0 +1,41 @@
+using Assets.GameObjects.Circuits.Components.Usual_Properties.Models.Properties.Scripts.Drag_Method_Caller_Template;
+using Assets.GameObjects.Circuits.Components.Usual_Properties.Models.Properties.Scripts.Image_Color_Alpha_Modifier_Template;
+using Assets.GameObjects.Circuits.Components.Usual_Properties.Models.Properties.Scripts.Main_Scripts;
+using Assets.GameObjects.Circuits.Components.Usual_Properties.Models.Properties.Templates;
+using UnityEngine;
+
+namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Models.Creators.Templates
+{
+    class Basic_D_Flip_Flop_Model_Creator
+    {
+        internal Basic_D_Flip_Flop_Model_Creator()
+        {
+
+        }
+        /// <summary>
+        /// Builds a draggable D flip-flop model from the shared prefab; the tag has to be set
+        /// before any image work because sprites are cached per tag.
+        /// </summary>
+        internal GameObject Create(Transform Editable_Circuit_Transform_Ref, Transform Basic_D_Flip_Flop_Button_Trform_Ref, Transform Components_List_Transform_Ref)
+        {
+            string Resources_Path = "Circuits/Components/Usual Properties/Models/Prefab";
+            GameObject Model_Object = Object.Instantiate(Resources.Load(Resources_Path), Editable_Circuit_Transform_Ref) as GameObject;
+            // This tag picks the sprite folder "Basic D Flip Flop Model Components Images".
+            Model_Object.tag = "Basic D Flip Flop Model";
+            Model_Object.name = "Component Model";
+            Position_Initializer Position_Initializer = new Position_Initializer();
+            Position_Initializer.Initialize(Model_Object, Editable_Circuit_Transform_Ref, Basic_D_Flip_Flop_Button_Trform_Ref);
+            Image_Initializer Image_Initializer = new Image_Initializer();
+            Image_Initializer.Initialize(Model_Object);
+            Pointer_Creator Pointer_Creator = new Pointer_Creator();
+            Pointer_Creator.Create(Model_Object);
+            Image_Color_Alpha_Modifier_Initializer Image_Color_Alpha_Modifier_Initializer = new Image_Color_Alpha_Modifier_Initializer();
+            Image_Color_Alpha_Modifier_Initializer.Initialize(Model_Object, Components_List_Transform_Ref);
+            // Added after the image, pointer and alpha set-up, matching the gate model's order.
+            Model_Object.AddComponent<Basic_D_Flip_Flop_Model_Main_Script>();
+            Drag_Method_Caller_Initializer Drag_Method_Caller_Initializer = new Drag_Method_Caller_Initializer();
+            Drag_Method_Caller_Initializer.Initialize(Model_Object);
+            return Model_Object;
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using Assets.GameObjects.SQLite.Connection.Templates;
+
+namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Names_and_Tags.Names.Templates
+{
+
+    /// <summary>
+    /// This script updates the old name records of a clock
+    /// in all tables that it participates as a member.
+    /// </summary>
+    internal class Clock_Old_Name_Records_Updater
+    {
+
+        /// <summary>
+        /// This method updates the old name records of a clock.
+        /// </summary>
+        /// <param name="Old_Name_Reference">Parameter holds a reference
+        /// to the old name.</param>
+        /// <param name="New_Name_Reference">Parameter holds a reference
+        /// to the new name.</param>
+        /// <param name="Circuit_Database_Connection_Ref">Parameter holds
+        /// a reference to the circuit database connection.</param>
+        internal void Update(string Old_Name_Reference, string New_Name_Reference,
+            Connection Circuit_Database_Connection_Ref)
+        {
+            // Single quotes are doubled in both names so that they stay inside the SQL literals
+            // below. A null name becomes an empty string.
+            Old_Name_Reference = (Old_Name_Reference ?? string.Empty).Replace("'", "''");
+            New_Name_Reference = (New_Name_Reference ?? string.Empty).Replace("'", "''");
+
+            //Update Components Names and Types Table
+            string Query_to_Execute = "Update Components_Names_and_Types_Table Set Name_Column = '"
+                + New_Name_Reference + "' Where Name_Column = '" + Old_Name_Reference + "';";
+            // Every table that refers to the component by name is rewritten. A table left out here
+            // would keep pointing at the old name.
+            Circuit_Database_Connection_Ref.Execute_Query(ref Query_to_Execute);
+
+            //Update Components Positions Table
+            Query_to_Execute = "Update Components_Positions_Table Set Component_Name_Column = '"
+                + New_Name_Reference + "' Where Component_Name_Column = '" + Old_Name_Reference + "';";
+            Circuit_Database_Connection_Ref.Execute_Query(ref Query_to_Execute);
+
+            //Update Components Rotations Z Table
+            Query_to_Execute = "Update Components_Rotations_Z_Table Set Component_Name_Column = '"
+                + New_Name_Reference + "' Where Component_Name_Column = '" + Old_Name_Reference + "';";
+            Circuit_Database_Connection_Ref.Execute_Query(ref Query_to_Execute);
+
+            //Update Wires Leads Table
+            Query_to_Execute = "Update Wires_Leads_Table Set Lead_1_Parent_Name_Col = '"
+                + New_Name_Reference + "' Where Lead_1_Parent_Name_Col = '" + Old_Name_Reference + "';";
+            // A wire can connect to the clock at either lead, so both lead columns are updated
+            // separately.
+            Circuit_Database_Connection_Ref.Execute_Query(ref Query_to_Execute);
+
+            Query_to_Execute = "Update Wires_Leads_Table Set Lead_2_Parent_Name_Col = '"
+                + New_Name_Reference + "' Where Lead_2_Parent_Name_Col = '" + Old_Name_Reference + "';";
+            Circuit_Database_Connection_Ref.Execute_Query(ref Query_to_Execute);
+
+            //Update Clocks Oscillations Delays Counts Table
+            Query_to_Execute = "Update Clocks_Oscillations_Delays_Counts_Table Set Clock_Name_Column = '"
+                + New_Name_Reference + "' Where Clock_Name_Column = '" + Old_Name_Reference + "';";
+            // Clocks also own a delays-count row, which other components do not have.
+            Circuit_Database_Connection_Ref.Execute_Query(ref Query_to_Execute);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Glow.Sizes.Templates
+{
+    internal class HVH_Wires_Glow_Sizes_Initializer
+    {
+        /// <summary>
+        /// Batch form of the single-wire HVH glow sizing; the offsets must stay in step with it.
+        /// </summary>
+        internal void Initialize(GameObject[] HVH_Wires_Array_Reference)
+        {
+            foreach (GameObject
+                HVH_Wire_Reference
+                in HVH_Wires_Array_Reference)
+            {
+                Transform
+                    Central_Relocater_Transform
+                    = HVH_Wire_Reference.transform.GetChild(0);
+                RectTransform
+                    Central_Glow_RectTransform
+                    = (RectTransform)(Central_Relocater_Transform.GetChild(0));
+                // Vertical segment: 6 units beyond each side, 11 beyond each end.
+                Central_Glow_RectTransform.offsetMin = new Vector2(-6, -11);
+                Central_Glow_RectTransform.offsetMax = new Vector2(6, 11);
+
+                Transform
+                    Left_Relocater_Transform
+                    = HVH_Wire_Reference.transform.GetChild(1);
+                RectTransform
+                    Left_Glow_RectTransform
+                    = (RectTransform)(Left_Relocater_Transform.GetChild(0));
+                // Horizontal segment: the axes are swapped relative to the vertical ones.
+                Left_Glow_RectTransform.offsetMin = new Vector2(-11, -6);
+                Left_Glow_RectTransform.offsetMax = new Vector2(11, 6);
+
+                Transform
+                    Right_Relocater_Transform
+                    = HVH_Wire_Reference.transform.GetChild(2);
+                RectTransform
+                    Right_Glow_RectTransform
+                    = (RectTransform)(Right_Relocater_Transform.GetChild(0));
+                Right_Glow_RectTransform.offsetMin = new Vector2(-6, -11);
+                Right_Glow_RectTransform.offsetMax = new Vector2(6, 11);
+            }
+        }
+    }
+}

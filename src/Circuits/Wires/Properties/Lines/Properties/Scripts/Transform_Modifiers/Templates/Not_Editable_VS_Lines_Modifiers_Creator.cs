@@ -1,0 +1,25 @@
+using UnityEngine;
+using Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts;
+using Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Scripts.Transform_Modifiers;
+
+namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Scripts.Transform_Modifiers.Templates {
+    /// <summary>
+    /// Each wire gets a VS modifier on the chosen child, driven only by trigger-stay events on one
+    /// lead's parent.
+    /// </summary>
+    internal class Not_Editable_VS_Lines_Modifiers_Creator {
+        internal void Create(GameObject[] Not_Editable_VHV_Wires_Array_Ref, byte Not_Editable_VS_Lines_Index, GameObject[,] Not_Editable_Leads_Array_Ref, byte Not_Editable_Leads_Index) {
+            for (int GameObject_Index = 0; GameObject_Index < Not_Editable_VHV_Wires_Array_Ref.Length; GameObject_Index++) {
+                GameObject Not_Editable_Lead_Ref = Not_Editable_Leads_Array_Ref[GameObject_Index, Not_Editable_Leads_Index];
+                GameObject Not_Editable_HVH_Ref = Not_Editable_VHV_Wires_Array_Ref[GameObject_Index];
+                GameObject Not_Editable_VS_Line_GameObject_Inst = Not_Editable_HVH_Ref.transform.GetChild(Not_Editable_VS_Lines_Index).gameObject;
+                VS_Line_Transform_Modifier VS_Line_Transform_Modifier_Inst = Not_Editable_VS_Line_GameObject_Inst.AddComponent<VS_Line_Transform_Modifier>();
+                VS_Line_Transform_Modifier_Inst.Lead_Transform_Reference = Not_Editable_Lead_Ref.transform;
+
+                Transform Not_Editable_Lead_GameObject_Inst = Not_Editable_Lead_Ref.transform.parent;
+                On_Trigger_Stay_Method_Caller Not_Editable_Lead_On_Trigger_Stay_Method_Caller_Inst = Not_Editable_Lead_GameObject_Inst.GetComponent<On_Trigger_Stay_Method_Caller>();
+                Not_Editable_Lead_On_Trigger_Stay_Method_Caller_Inst.Method_Invoker_Reference += VS_Line_Transform_Modifier_Inst.Modify_Properties;
+            }
+        }
+    }
+}

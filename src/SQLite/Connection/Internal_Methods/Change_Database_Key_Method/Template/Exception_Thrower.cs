@@ -1,0 +1,80 @@
+using System;
+
+namespace Assets.GameObjects.SQLite.Connection.Internal_Methods.Change_Database_Key_Method.Template
+{
+	internal class Exception_Thrower
+	{
+		public Exception_Thrower ()
+		{
+
+		}
+
+		/// <summary>
+		/// Maps SQLite result codes from a rekey call to exceptions; 0 passes, known codes get
+		/// specific messages, any other nonzero code gets a generic one.
+		/// </summary>
+		internal void Try_to_Throw_Appropriate_Exception
+		
+		(
+			ref int Operation_Result_Reference
+		)
+		{
+			switch (Operation_Result_Reference)
+			{
+				case 26 :
+				{
+					throw new Exception (
+					
+						"Could not change the key of the file because it is not a database."
+					);
+				}
+
+				case 8 :
+				{
+					throw new AccessViolationException (
+					
+						"The connection has no permission to modify the database."
+					);
+				}
+
+				case 11 :
+				{
+					throw new Exception (
+					
+						"Could not change the key of the database because it is corrupted."
+					);
+				}
+
+				default : break;
+			}
+
+			// Reached only for codes not matched above, so every nonzero result still throws.
+			if (Operation_Result_Reference != 0)
+			{
+				throw new Exception (
+
+					"A exception was created because of variable Operation_Result with value " +
+
+					Operation_Result_Reference
+				);
+			}
+		}
+
+		internal void Try_to_Throw_Exception
+		
+		(
+			IntPtr Database_Reference
+		)
+		{
+			// A zero handle means no database is open; rekeying it would pass a null pointer to
+			// native code.
+			if (Database_Reference == IntPtr.Zero)
+			{
+				throw new InvalidOperationException (
+				
+					"The connection has no database."
+				);
+			}
+		}
+	}
+}
