@@ -15,7 +15,7 @@ namespace Assets.GameObjects.Circuits.Templates {
 
     internal void Update(string Old_Circuit_Name_Reference, string New_Circuit_Name_Reference, string User_Files_Folder_Path_Ref, Connection System_Database_Connection_Ref) {
 
-      Record_Updater Record_Updater_Ref = new Record_Updater();
+      Names.Templates.Record_Updater Record_Updater_Ref = new Names.Templates.Record_Updater();
       // The record is renamed before the file, so a failed move leaves the table and the file
       // names out of step.
       Record_Updater_Ref.Update(Old_Circuit_Name_Reference, New_Circuit_Name_Reference, System_Database_Connection_Ref);

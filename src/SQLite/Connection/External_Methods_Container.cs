@@ -25,7 +25,7 @@ namespace Assets.GameObjects.SQLite.Connection {
 		/// call time.
 		/// </summary>
 		[DllImportAttribute("sqlite3", EntryPoint = "sqlite3_key")]
-		internal static extern void Set_Database_Key(IntPtr Database_Reference, string Key, int Key_Length);
+		internal static extern int Set_Database_Key(IntPtr Database_Reference, string Key, int Key_Length);
 
 		/// <summary>
 		/// Re-encrypts the open database with a new key.

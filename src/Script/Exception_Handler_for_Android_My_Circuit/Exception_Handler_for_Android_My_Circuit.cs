@@ -51,20 +51,16 @@ namespace Assets.GameObjects.Script.Exception_Handler_for_Android_My_Circuit
 
 			// Children are destroyed immediately so the message form and blocker are the only
 			// content left on screen.
-			foreach 
+			while 
 
 			(
-				Transform Child_Transform_Ref
-
-				in
-				
-				Script_Transform_Ref
+				Script_Transform_Ref.childCount != 0
 			)
 			{
 				DestroyImmediate
 				
 				(
-					Child_Transform_Ref.gameObject
+					Script_Transform_Ref.GetChild (0).gameObject
 				);
 			}
 

@@ -5,7 +5,7 @@ namespace Assets.GameObjects.Circuits.Creators.Template
     /// <summary>
     /// Shared base holding the prefab path used by the view-only creator.
     /// </summary>
-    class Creators_Base
+    class Creators_Base : Object
     {
         /// <summary>
         /// This is a Resources-relative path with no extension, loaded with Resources.Load.

@@ -60,7 +60,7 @@ namespace Assets.GameObjects.Action_Bars.Clock_Action_Bar.Children.Delete_Button
 
             // Destroying the bar also triggers its finalizer caller for the selected clock.
             Transform Grand_Holder_transform2 = Clock_Action_Bar_transform.parent;
-            Creator Editable_Circuit_Bar_creator = new Creator();
+            Editable_Circuit_Bar.Template.Creator Editable_Circuit_Bar_creator = new Editable_Circuit_Bar.Template.Creator();
             Editable_Circuit_Bar_creator.Create(Grand_Holder_transform2);
         }
     }

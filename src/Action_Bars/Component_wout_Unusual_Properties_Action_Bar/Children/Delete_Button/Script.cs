@@ -61,7 +61,7 @@ namespace Assets.GameObjects.Action_Bars.Component_wout_Unusual_Properties_Actio
             Destroy(Component_wout_Unusual_Properties_Action_Bar_transform.gameObject);
             Transform Grand_Holder_transform2 = Component_wout_Unusual_Properties_Action_Bar_transform.parent;
 
-            Creator Editable_Circuit_Bar_Creator_Reference = new Creator();
+            Editable_Circuit_Bar.Template.Creator Editable_Circuit_Bar_Creator_Reference = new Editable_Circuit_Bar.Template.Creator();
             Editable_Circuit_Bar_Creator_Reference.Create(Grand_Holder_transform2);
         }
     }

@@ -102,7 +102,7 @@ namespace Assets.GameObjects.Action_Bars.Wire_Action_Bar.Children.Change_Type_Bu
 
             Transform HUD_Wire_Action_Bar = Action_Bar_Transform.parent;
 
-            Creator HUD_Editable_Circuit_Bar_Creator = new Creator();
+            Editable_Circuit_Bar.Template.Creator HUD_Editable_Circuit_Bar_Creator = new Editable_Circuit_Bar.Template.Creator();
             HUD_Editable_Circuit_Bar_Creator.Create(HUD_Wire_Action_Bar);
         }
     }

@@ -1,6 +1,6 @@
 namespace Assets.GameObjects.Circuits.Components.Creators.Template
 {
-    class Creators_Base
+    class Creators_Base : UnityEngine.Object
     {
         /// <summary>
         /// Every creator loads this one shared prefab path.

@@ -3,6 +3,7 @@ using UnityEngine;
 using Assets.GameObjects.Circuits.Components.Usual_Properties.Templates;
 using Assets.GameObjects.Circuits.Components.Usual_Properties.Leads.Properties.Scripts;
 using Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Main_Scripts.Templates;
+using Input = Assets.GameObjects.Circuits.Components.Usual_Properties.Templates.Input;
 
 namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Main_Scripts {
 	/// <summary>

@@ -2,6 +2,7 @@ using UnityEngine;
 using Assets.GameObjects.Circuits.Components.Usual_Properties.Leads.Properties.Scripts;
 using Assets.GameObjects.Circuits.Components.Usual_Properties.Templates;
 using Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Own_Input_Replacers.Template;
+using Input = Assets.GameObjects.Circuits.Components.Usual_Properties.Templates.Input;
 
 namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Own_Input_Replacers
 {

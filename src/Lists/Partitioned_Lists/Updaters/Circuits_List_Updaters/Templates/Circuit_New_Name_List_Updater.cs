@@ -294,7 +294,7 @@ namespace Assets.GameObjects.Lists.Partitioned_Lists.Updaters.Circuits_List_Upda
                 {
                     // The last item was removed, so the empty-list text holder is shown in its
                     // place.
-                    Creator Local_No_Items_Text_Holder_Creator
+                    Partitioned_Lists.Properties.No_Items_Text_Holder.Template.Creator Local_No_Items_Text_Holder_Creator
                         = new();
 
                     Local_No_Items_Text_Holder_Creator.Create(Circuits_List_Transform.gameObject);

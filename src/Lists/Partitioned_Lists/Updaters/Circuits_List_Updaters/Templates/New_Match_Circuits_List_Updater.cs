@@ -77,7 +77,7 @@ namespace Assets.GameObjects.Lists.Partitioned_Lists.Updaters.Circuits_List_Upda
 
                 Local_Dragged_List_Updater_Caller_Disabler.Try_to_Disable(Circuits_List_Transform_Ref);
 
-                Creator Local_No_Items_Text_Holder_Creator = new();
+                Partitioned_Lists.Properties.No_Items_Text_Holder.Template.Creator Local_No_Items_Text_Holder_Creator = new();
 
                 Local_No_Items_Text_Holder_Creator.Create(Circuits_List_Transform_Ref.gameObject);
             }

@@ -96,7 +96,7 @@ namespace Assets.GameObjects.Lists.Unpartitioned_Lists.Components_List.Inputs_It
                 GameObject Message_Form = _Form_Creator.Create(Designer_Interface_Reference,Message_Form_Name,Form_Components_Destroyer_Name,Message_Form_Body,Message_Form_Title);
 
                 // -- Summon the Message_Form
-                Creator _Blocker = new Creator();
+                Blocker.Template.Creator _Blocker = new Blocker.Template.Creator();
                 _Blocker.Create(Designer_Interface_Reference,Message_Form,new Color(1f,1f,1f,0f),true);
 
                 // On a block, no reference is stored and a later drag checks the limit again.

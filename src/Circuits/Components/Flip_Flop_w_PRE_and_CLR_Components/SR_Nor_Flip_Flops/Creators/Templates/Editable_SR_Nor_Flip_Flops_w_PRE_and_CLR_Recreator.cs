@@ -93,8 +93,8 @@ namespace Assets.GameObjects.Circuits.Components.Flip_Flop_w_PRE_and_CLR_Compone
 
             // The trigger box and the solid box share one offset of 0 and -37; the solid one is
             // 0.2 wider and taller, 500.2 against 500.
-            Box_Colliders.Create(Def, new Vector2(500, 500), new Vector2(0, -37), IsTrigger: true);
-            Box_Colliders.Create(Def, new Vector2(500.2f, 500.2f), new Vector2(0, -37), IsTrigger: false);
+            Box_Colliders.Create(Def, new Vector2(500, 500), new Vector2(0, -37), Is_Trigger: true);
+            Box_Colliders.Create(Def, new Vector2(500.2f, 500.2f), new Vector2(0, -37), Is_Trigger: false);
 
             // The rigidbodies are added after both colliders exist, so that physics acts on the
             // finished shapes.

@@ -71,8 +71,8 @@ namespace Assets.GameObjects.Circuits.Components.Flip_Flop_w_PRE_and_CLR_Compone
 
             // The colliders match the editable SR version: 500 by 500 for the trigger and 500.2 by
             // 500.2 for the solid box.
-            Box_Colliders.Create(Def, new Vector2(500, 500), new Vector2(0, -37), IsTrigger: true);
-            Box_Colliders.Create(Def, new Vector2(500.2f, 500.2f), new Vector2(0, -37), IsTrigger: false);
+            Box_Colliders.Create(Def, new Vector2(500, 500), new Vector2(0, -37), Is_Trigger: true);
+            Box_Colliders.Create(Def, new Vector2(500.2f, 500.2f), new Vector2(0, -37), Is_Trigger: false);
 
             Rigidbodies_Creator Rigidbodies_Initializer = new Rigidbodies_Creator();
             Rigidbodies_Initializer.Create(Def);

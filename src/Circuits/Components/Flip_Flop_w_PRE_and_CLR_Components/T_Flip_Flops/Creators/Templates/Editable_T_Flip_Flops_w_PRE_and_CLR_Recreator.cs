@@ -91,8 +91,8 @@ namespace Assets.GameObjects.Circuits.Components.Flip_Flop_w_PRE_and_CLR_Compone
 
             // The sizes match the single T creator: 450 by 500 for the trigger, and 0.2 more on
             // each side for the solid box.
-            Box_Colliders.Create(Def, new Vector2(450, 500), new Vector2(0, -37), IsTrigger: true);
-            Box_Colliders.Create(Def, new Vector2(450.2f, 500.2f), new Vector2(0, -37), IsTrigger: false);
+            Box_Colliders.Create(Def, new Vector2(450, 500), new Vector2(0, -37), Is_Trigger: true);
+            Box_Colliders.Create(Def, new Vector2(450.2f, 500.2f), new Vector2(0, -37), Is_Trigger: false);
 
             Rigidbodies_Creator Rigidbodies_Initializer = new Rigidbodies_Creator();
             Rigidbodies_Initializer.Create(Def);

@@ -68,8 +68,8 @@ namespace Assets.GameObjects.Circuits.Components.Flip_Flop_w_PRE_and_CLR_Compone
             Box_Colliders_Creator Box_Colliders = new Box_Colliders_Creator();
 
             // The T collider sizes are used, 450 wide, the same as in the editable T classes.
-            Box_Colliders.Create(Def, new Vector2(450, 500), new Vector2(0, -37), IsTrigger: true);
-            Box_Colliders.Create(Def, new Vector2(450.2f, 500.2f), new Vector2(0, -37), IsTrigger: false);
+            Box_Colliders.Create(Def, new Vector2(450, 500), new Vector2(0, -37), Is_Trigger: true);
+            Box_Colliders.Create(Def, new Vector2(450.2f, 500.2f), new Vector2(0, -37), Is_Trigger: false);
 
             Rigidbodies_Creator Rigidbodies_Initializer = new Rigidbodies_Creator();
             Rigidbodies_Initializer.Create(Def);

@@ -24,7 +24,7 @@ using UnityEngine;
 
 namespace Assets.GameObjects.Circuits.Components.Input_Components.Clocks.Creators.Templates
 {
-    class Editable_Clock_Creator : Creators_Base
+    class Editable_Clock_Creator : Circuits.Components.Creators.Template.Creators_Base
     {
         internal void Create(Transform Components_Holder_Transform_Ref, Transform Clock_Model_Transform_Ref, Connection Connection_Reference)
         {

@@ -29,7 +29,7 @@ namespace Assets.GameObjects.Circuits.Components.Input_Components.Clocks.Creator
     /// Rebuilds every editable clock of a loaded circuit from the stored records. It adds the same
     /// scripts and colliders that Editable_Clock_Creator adds to a single clock.
     /// </summary>
-    class Editable_Clocks_Recreator : Creators_Base
+    class Editable_Clocks_Recreator : Circuits.Components.Creators.Template.Creators_Base
     {
         /// <summary>
         /// Unlike the single-clock creator, this method does not close the connection, so the

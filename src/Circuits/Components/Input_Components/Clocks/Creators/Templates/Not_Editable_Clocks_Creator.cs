@@ -21,7 +21,7 @@ namespace Assets.GameObjects.Circuits.Components.Input_Components.Clocks.Creator
     /// Loads clocks for a read-only circuit. Only Clock_Main_Script is attached, and there are no
     /// drag, double-click or trigger-exit callers, so these clocks cannot be selected or moved.
     /// </summary>
-    class Not_Editable_Clocks_Creator : Creators_Base
+    class Not_Editable_Clocks_Creator : Circuits.Components.Creators.Template.Creators_Base
     {
         internal void Create(Transform Circuit_Transform_Ref, Connection Connection_Reference)
         {

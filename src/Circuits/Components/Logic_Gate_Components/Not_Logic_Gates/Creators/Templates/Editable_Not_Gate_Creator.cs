@@ -42,7 +42,7 @@ namespace Assets.GameObjects.Circuits.Components.Logic_Gate_Components.Not_Logic
             Component_Name_Tag_Initializer.Initialize(Not_Logic_Gate_Game_Object, "Not Logic Gate", Connection_Reference);
             Usual_Properties.Positions.Templates.Initializer Position_Initializer = new Usual_Properties.Positions.Templates.Initializer();
             Position_Initializer.Initialize(Not_Logic_Gate_Game_Object, Not_Gate_Model_Transform_Ref, Connection_Reference);
-            Record_Creator Z_Rotation_Creator = new Record_Creator();
+            Usual_Properties.Rotations_Z.Templates.Record_Creator Z_Rotation_Creator = new Usual_Properties.Rotations_Z.Templates.Record_Creator();
             Z_Rotation_Creator.Create(Not_Logic_Gate_Game_Object, Connection_Reference);
             Record_Value_Incrementor Component_Count_Incrementor = new Record_Value_Incrementor();
             // The stored count goes up by one, so the recreator will build this gate again the

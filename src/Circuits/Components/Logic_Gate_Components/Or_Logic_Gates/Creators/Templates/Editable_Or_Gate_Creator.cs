@@ -40,7 +40,7 @@ namespace Assets.GameObjects.Circuits.Components.Logic_Gate_Components.Or_Logic_
             Component_Name_Tag_Initializer.Initialize(Or_Logic_Gate_Game_Object, "Or Logic Gate", Connection_Reference);
             Usual_Properties.Positions.Templates.Initializer Position_Initializer = new Usual_Properties.Positions.Templates.Initializer();
             Position_Initializer.Initialize(Or_Logic_Gate_Game_Object , Or_Gate_Model_Transform_Ref, Connection_Reference);
-            Record_Creator Z_Rotation_Creator = new Record_Creator();
+            Usual_Properties.Rotations_Z.Templates.Record_Creator Z_Rotation_Creator = new Usual_Properties.Rotations_Z.Templates.Record_Creator();
             // A rotation record is created for the gate before the count goes up and the
             // connection is closed.
             Z_Rotation_Creator.Create(Or_Logic_Gate_Game_Object , Connection_Reference);

@@ -49,7 +49,7 @@ namespace Assets.GameObjects.Circuits.Components.Output_Components.Bulbs.Creator
             Usual_Properties.Positions.Templates.Initializer Position_Initializer = new Usual_Properties.Positions.Templates.Initializer();
             Position_Initializer.Initialize(Created_Bulb, Bulb_Model_Transform_Ref, Connection_Reference);
 
-            Record_Creator Rotation_Record_Creator = new Record_Creator();
+            Usual_Properties.Rotations_Z.Templates.Record_Creator Rotation_Record_Creator = new Usual_Properties.Rotations_Z.Templates.Record_Creator();
             // Creates the stored rotation record for the new bulb.
             Rotation_Record_Creator.Create(Created_Bulb, Connection_Reference);
 

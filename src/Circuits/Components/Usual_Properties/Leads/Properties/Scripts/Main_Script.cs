@@ -57,7 +57,7 @@ namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Leads.Properti
             if (Marker_Reference == null)
             {
                 Connection_Reference.Close_Database();
-                Creator Marker_Creator = new Creator();
+                Marker.Template.Creator Marker_Creator = new Marker.Template.Creator();
                 Marker_Creator.Create(this.transform, Lead_Marker_Holder);
                 return;
             }

@@ -108,8 +108,8 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
                                 Transform Name_Form_Bodies_Transform = Y_Button_Parent_Transform.parent;
                                 Transform Centering_Transform = Name_Form_Bodies_Transform.parent;
                                 // The overlay is expected at index 2 of the centering parent.
-                                Transform Transparent_Screen = Centering_Transform.GetChild(2); //Hard-Coded
-                                Destroy(Transparent_Screen.gameObject);
+                                Transform Unchanged_Name_Transparent_Screen = Centering_Transform.GetChild(2); //Hard-Coded
+                                Destroy(Unchanged_Name_Transparent_Screen.gameObject);
                                 // When the names differ only in case, as "Adder" and "adder" do,
                                 // the code falls through to the rename below.
                                 Destroy(Name_Form_Bodies_Transform.gameObject);

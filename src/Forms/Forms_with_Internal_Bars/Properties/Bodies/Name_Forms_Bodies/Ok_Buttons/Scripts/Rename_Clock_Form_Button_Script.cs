@@ -46,13 +46,13 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
 
             if (Proposed_Name_Is_Old_Name) {
 
-                Transform Name_Form_Transform = Y_Button_Parent_Transform.parent;
-                Transform Centering = Name_Form_Transform.parent;
+                Transform Unchanged_Name_Form_Transform = Y_Button_Parent_Transform.parent;
+                Transform Unchanged_Name_Centering = Unchanged_Name_Form_Transform.parent;
                 // In this layout the overlay sits at index 3 of the centering parent, not index 2
                 // as in the circuit forms.
-                Transform Transparent_Screen = Centering.GetChild(3);
-                Destroy(Name_Form_Transform.gameObject);
-                Destroy(Transparent_Screen.gameObject);
+                Transform Unchanged_Name_Transparent_Screen = Unchanged_Name_Centering.GetChild(3);
+                Destroy(Unchanged_Name_Form_Transform.gameObject);
+                Destroy(Unchanged_Name_Transparent_Screen.gameObject);
 
                 return;
             }
@@ -62,7 +62,7 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
             if (Name_Is_Empty) {
 
                 string Empty_Name_Error_Message_Holder_File_Name = "Empty Name Error Message Holder";
-                Creator Error_Message_Holder_Creator = new Creator();
+                Error_Message_Holders.Templates.Creator Error_Message_Holder_Creator = new Error_Message_Holders.Templates.Creator();
                 Error_Message_Holder_Creator.Create(Y_Button_Parent_Transform, Empty_Name_Error_Message_Holder_File_Name);
 
                 return; 
@@ -75,7 +75,7 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
                 // Components use their own invalid-character error prefab, distinct from the
                 // circuit one.
                 string This_File_Name = "Component Proposed Name with Invalid Char Error Message Holder";
-                Creator Error_Message_Holder_Creator = new Creator();
+                Error_Message_Holders.Templates.Creator Error_Message_Holder_Creator = new Error_Message_Holders.Templates.Creator();
                 Error_Message_Holder_Creator.Create(Y_Button_Parent_Transform, This_File_Name);
 
                 return; 
@@ -101,7 +101,7 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
                 Connection.Close_Database();
 
                 string Name_Is_Duplicated_Error_Message_Holder_File_Name = "Duplicate Name Error Message Holder";
-                Creator Error_Message_Holder_Creator = new Creator();
+                Error_Message_Holders.Templates.Creator Error_Message_Holder_Creator = new Error_Message_Holders.Templates.Creator();
                 Error_Message_Holder_Creator.Create(Y_Button_Parent_Transform, Name_Is_Duplicated_Error_Message_Holder_File_Name);
 
                 return;

@@ -49,14 +49,14 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
 			// An unchanged name only closes the form and its blocker. No connection is opened and
 			// nothing is written.
 			if (Result==true) {
-				Transform Canvas_Holder_Rename_Cmpnnt_wout_Unsual_Prprts=Form_Holder.parent;
-				Transform Canvas_Holder_Dashboard=Canvas_Holder_Rename_Cmpnnt_wout_Unsual_Prprts.parent;
+				Transform Unchanged_Name_Form_Canvas_Holder=Form_Holder.parent;
+				Transform Unchanged_Name_Dashboard_Canvas_Holder=Unchanged_Name_Form_Canvas_Holder.parent;
 				// The blocker is expected at child index 3 of the dashboard canvas, the same index
 				// used after a successful rename.
-				Transform Blocker=Canvas_Holder_Dashboard.GetChild (3);
+				Transform Unchanged_Name_Blocker=Unchanged_Name_Dashboard_Canvas_Holder.GetChild (3);
 
-				Destroy (Canvas_Holder_Rename_Cmpnnt_wout_Unsual_Prprts.gameObject);
-				Destroy (Blocker.gameObject);
+				Destroy (Unchanged_Name_Form_Canvas_Holder.gameObject);
+				Destroy (Unchanged_Name_Blocker.gameObject);
 				return;
 			}
 			// The empty and invalid-character checks come before the connection is created, so
@@ -64,14 +64,14 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
 			Result=Validator.Check_if_Empty (Proposed_Name);
 			if (Result==true) {
 				string Message_Type="Empty Name Error Message Holder";
-				Creator Creator=new Creator ();
+				Error_Message_Holders.Templates.Creator Creator=new Error_Message_Holders.Templates.Creator ();
 				Creator.Create (Form_Holder, Message_Type);
 				return;
 			}
 			Result=Validator.Check_if_Contains_Invalid_Chars (Proposed_Name);
 			if (Result==true) {
 				string Message_Type="Component Proposed Name with Invalid Char Error Message Holder";
-				Creator Creator=new Creator ();
+				Error_Message_Holders.Templates.Creator Creator=new Error_Message_Holders.Templates.Creator ();
 				Creator.Create (Form_Holder, Message_Type);
 				return;
 			}
@@ -96,7 +96,7 @@ namespace Assets.GameObjects.Forms.Forms_with_Internal_Bars.Properties.Bodies.Na
 				Connection.Close_Database ();
 
 				string Message_Type="Duplicate Name Error Message Holder";
-				Creator Creator=new Creator ();
+				Error_Message_Holders.Templates.Creator Creator=new Error_Message_Holders.Templates.Creator ();
 				Creator.Create (Form_Holder, Message_Type); 
 				return;
 			}

@@ -103,7 +103,7 @@ namespace Assets.GameObjects.Lists
                     Prefab_Name, Local_Tag, Message, Local_Title
                     );
 
-                Creator RC_Blocker_Creator = new();
+                Blocker.Template.Creator RC_Blocker_Creator = new();
 
                 // A fully transparent blocker, passed together with the form, covers the list
                 // while the message is open.

@@ -102,7 +102,7 @@ namespace Assets.GameObjects.Lists
                 GameObject Local_Simple_Message_Form_Reference = Simple_Message_Form_Creator.Create(
                     Local_Parent_w_Unpartitioned_List, Prefab_Name, Local_Tag, Message, Local_Title);
 
-                Creator RC_Blocker_Creator = new();
+                Blocker.Template.Creator RC_Blocker_Creator = new();
 
                 // A fully transparent blocker, passed together with the form, covers the list
                 // while the message is open.

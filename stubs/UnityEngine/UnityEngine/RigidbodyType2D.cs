@@ -1,0 +1,8 @@
+// Stands in for Unity's UnityEngine.RigidbodyType2D.
+namespace UnityEngine
+{
+    public enum RigidbodyType2D
+    {
+        Dynamic
+    }
+}

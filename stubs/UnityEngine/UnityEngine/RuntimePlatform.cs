@@ -1,0 +1,9 @@
+// Stands in for Unity's UnityEngine.RuntimePlatform (the two platforms the code asks about).
+namespace UnityEngine
+{
+    public enum RuntimePlatform
+    {
+        WindowsEditor,
+        Android
+    }
+}
