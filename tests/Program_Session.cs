@@ -1,0 +1,85 @@
+// Starts the program as the host does (the Starter object in a scene, the stand-in's player), with
+// the settings of one test and an external storage folder of its own, and reads its databases.
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using UnityEngine.Stand_In;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    internal sealed class Program_Session : IDisposable
+    {
+        internal readonly string External_Storage_Path = Directory.CreateTempSubdirectory("circuits-tests-").FullName;
+
+        internal Player Player_Reference;
+
+        internal Program_Session(string Platform = "Android", string Api_Level = null, string Permission = null)
+        {
+            Environment.SetEnvironmentVariable("UNITY_PLATFORM", Platform);
+            Environment.SetEnvironmentVariable("UNITY_APP_VERSION", null);
+            Environment.SetEnvironmentVariable("UNITY_DATA_PATH", null);
+            Environment.SetEnvironmentVariable("ANDROID_API_LEVEL", Api_Level);
+            Environment.SetEnvironmentVariable("ANDROID_STORAGE_PERMISSION", Permission);
+            Environment.SetEnvironmentVariable("ANDROID_EXTERNAL_STORAGE", External_Storage_Path);
+        }
+
+        /// <summary>
+        /// Starts the program (again), as the host does.
+        /// </summary>
+        internal string Start()
+        {
+            Player_Reference = new Player(() => new GameObject("Starter").AddComponent<Assets.GameObjects.Starter.Script>());
+            return Execute("show");
+        }
+
+        internal string Execute(params string[] Command_Lines)
+        {
+            return string.Concat(Command_Lines.Select(Command_Line => Player_Reference.Execute(Command_Line)));
+        }
+
+        /// <summary>
+        /// The one folder that the program made in the external storage.
+        /// </summary>
+        internal string User_Files_Folder_Path
+        {
+            get { return Directory.GetDirectories(External_Storage_Path).Single(); }
+        }
+
+        internal string Circuits_Files_Folder_Path
+        {
+            get { return Path.Combine(User_Files_Folder_Path, "Circuits Files Folder"); }
+        }
+
+        internal string System_Database_Path
+        {
+            get { return Path.Combine(User_Files_Folder_Path, "Database.db"); }
+        }
+
+        /// <summary>
+        /// Runs one statement on a database; returns the first column of the first row, if any.
+        /// </summary>
+        internal static object Query(string Database_Path, string Statement, params object[] Values)
+        {
+            using (SqliteConnection Connection_Reference = new SqliteConnection("Data Source=" + Database_Path + ";Pooling=False"))
+            {
+                Connection_Reference.Open();
+                SqliteCommand Command_Reference = Connection_Reference.CreateCommand();
+                Command_Reference.CommandText = Statement;
+                for (int Value_Index = 0; Value_Index < Values.Length; Value_Index++)
+                {
+                    Command_Reference.Parameters.AddWithValue("$" + Value_Index, Values[Value_Index]);
+                }
+                return Command_Reference.ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(External_Storage_Path, true);
+        }
+    }
+}
