@@ -3,6 +3,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using Assets.GameObjects.Google_Mobile_Ads_API.Ads.Android_Ads.Clients.Master_Clients.Templates;
+using Assets.GameObjects.Google_Mobile_Ads_API.Ads.Android_Ads.Manager;
 using Microsoft.Data.Sqlite;
 using UnityEngine;
 using UnityEngine.Stand_In;
@@ -57,6 +60,16 @@ namespace Tests
         internal string System_Database_Path
         {
             get { return Path.Combine(User_Files_Folder_Path, "Database.db"); }
+        }
+
+        /// <summary>
+        /// Whether the ad SDK's banner view, which the program asks for on Android, is shown.
+        /// </summary>
+        internal static bool Banner_Is_Shown()
+        {
+            Manager Ads_Manager = Runtime.Root_Objects_List.Find(Root_Object => Root_Object.name == "Grand Holder").GetComponent<Manager>();
+            AndroidJavaObject Banner_View = (AndroidJavaObject)typeof(Master_Client).GetField("Slave_Client_Reference", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Ads_Manager.Banner_Master_Client_Ref);
+            return (bool)Banner_View.Java_Object_Reference.Fields_Dictionary["shown"];
         }
 
         /// <summary>

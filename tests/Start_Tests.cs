@@ -1,7 +1,5 @@
 // The start-up jobs: the host's scene on the Android path and on the editor path.
 using System.IO;
-using Assets.GameObjects.Google_Mobile_Ads_API.Ads.Android_Ads.Manager;
-using UnityEngine.Stand_In;
 using Xunit;
 
 namespace Tests
@@ -21,8 +19,7 @@ namespace Tests
                 Assert.Equal("2018.08.01", Program_Session.Query(Session.System_Database_Path, "Select Version_String_Number_Column From Databases_Compatible_App_Table"));
                 Assert.Equal(25L, Program_Session.Query(Path.Combine(Session.Circuits_Files_Folder_Path, "Sample Circuit Database.db"), "Select Count(*) From Components_Counts_Table"));
                 Assert.True(File.Exists(Path.Combine(Session.Circuits_Files_Folder_Path, "Template Database.tmpdb")));
-                Manager Ads_Manager = Runtime.Root_Objects_List.Find(Root_Object => Root_Object.name == "Grand Holder").GetComponent<Manager>();
-                Assert.NotNull(Ads_Manager.Banner_Master_Client_Ref);
+                Assert.True(Program_Session.Banner_Is_Shown());
             }
         }
 

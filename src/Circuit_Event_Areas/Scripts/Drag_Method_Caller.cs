@@ -15,41 +15,48 @@ namespace Assets.GameObjects.Circuit_Event_Areas.Scripts {
 		internal Double_Parameterized_Invoker Two_Pointers_Drag_Method_Invoker_Ref;
 		internal Non_Parameterized_Invoker Two_Pointers_Drag_Method_without_Param_Invoker_Ref;
 
-		// The second finger has pointer id 1; the first has 0 (a mouse has -1).
+		// The second finger has pointer id 1; the first has 0 (a mouse has -1). Each is kept from
+		// its first drag until it is lifted.
 		PointerEventData First_Pointer_Event_Data_Reference;
 		PointerEventData Second_Pointer_Event_Data_Reference;
+		bool Has_Pointer_Moved;
 
-		/// <summary>
-		/// Each finger sends its own drag. While two fingers are down, the pair is handled once per
-		/// step, when the second finger's drag arrives, so each movement counts once.
-		/// </summary>
 		public void OnDrag(PointerEventData Event_Data_Reference) {
 			if (Event_Data_Reference.pointerId == 1) {
 				Second_Pointer_Event_Data_Reference = Event_Data_Reference;
 			} else {
 				First_Pointer_Event_Data_Reference = Event_Data_Reference;
 			}
-			if (First_Pointer_Event_Data_Reference == null || Second_Pointer_Event_Data_Reference == null) {
-				One_Pointer_Drag_Method_Invoker_Ref.Invoke(Event_Data_Reference);
-				if (One_Pointer_Drag_Method_without_Param_Invoker_Ref != null) {
-					One_Pointer_Drag_Method_without_Param_Invoker_Ref.Invoke();
-				}
-			} else if (Event_Data_Reference.pointerId == 1) {
-				Two_Pointers_Drag_Method_Invoker_Ref.Invoke(First_Pointer_Event_Data_Reference, Second_Pointer_Event_Data_Reference);
-				if (Two_Pointers_Drag_Method_without_Param_Invoker_Ref != null) {
-					Two_Pointers_Drag_Method_without_Param_Invoker_Ref.Invoke();
-				}
-			}
+			Has_Pointer_Moved = true;
 		}
 
-		/// <summary>
-		/// A lifted finger no longer takes part, so the other one drags alone.
-		/// </summary>
 		public void OnEndDrag(PointerEventData Event_Data_Reference) {
 			if (Event_Data_Reference.pointerId == 1) {
 				Second_Pointer_Event_Data_Reference = null;
 			} else {
 				First_Pointer_Event_Data_Reference = null;
+			}
+		}
+
+		/// <summary>
+		/// Each finger sends its own drag, so the fingers are handled once a frame, after all of
+		/// them have moved: two fingers down make one pinch step, one finger one move.
+		/// </summary>
+		void LateUpdate() {
+			if (!Has_Pointer_Moved) {
+				return;
+			}
+			Has_Pointer_Moved = false;
+			if (First_Pointer_Event_Data_Reference != null && Second_Pointer_Event_Data_Reference != null) {
+				Two_Pointers_Drag_Method_Invoker_Ref.Invoke(First_Pointer_Event_Data_Reference, Second_Pointer_Event_Data_Reference);
+				if (Two_Pointers_Drag_Method_without_Param_Invoker_Ref != null) {
+					Two_Pointers_Drag_Method_without_Param_Invoker_Ref.Invoke();
+				}
+			} else {
+				One_Pointer_Drag_Method_Invoker_Ref.Invoke(First_Pointer_Event_Data_Reference ?? Second_Pointer_Event_Data_Reference);
+				if (One_Pointer_Drag_Method_without_Param_Invoker_Ref != null) {
+					One_Pointer_Drag_Method_without_Param_Invoker_Ref.Invoke();
+				}
 			}
 		}
 	}

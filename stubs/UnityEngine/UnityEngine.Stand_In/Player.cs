@@ -5,7 +5,7 @@
 //   double-tap PATH     a tap, one frame, a tap
 //   drag PATH DX DY     a press on the object and a drag by DX, DY pixels in Drag_Steps_Count steps
 //   pinch PATH D        two fingers (pointerId 0 and 1) that start on the object and move apart by
-//                       D pixels in total (together for a negative D)
+//                       D pixels in total (for a negative D, start apart and come together on it)
 //   type PATH TEXT      sets the object's InputField text and calls its onEndEdit listeners
 //   show                prints the active objects of the scene as a tree
 //   quit                ends
@@ -159,6 +159,10 @@ namespace UnityEngine.Stand_In
             {
                 Pointers[Each_Pointer_Number] = new PointerEventData { pointerId = Each_Pointer_Number, position = Get_Screen_Point(Pinched_Object), pointerDrag = Handler_Object };
             }
+            // Fingers that come together start apart, so that they meet on the object.
+            float Start_Offset = Math.Max(0f, -Distance / 2f);
+            Pointers[0].position = new Vector2(Pointers[0].position.x - Start_Offset, Pointers[0].position.y);
+            Pointers[1].position = new Vector2(Pointers[1].position.x + Start_Offset, Pointers[1].position.y);
             float Step_Distance = Distance / 2f / Drag_Steps_Count;
             for (int Each_Step_Number = 0; Each_Step_Number < Drag_Steps_Count && !Runtime.Has_Quit; Each_Step_Number++)
             {
