@@ -73,6 +73,9 @@ namespace Tests
                 Assert.Equal("2018.08.01", Program_Session.Query(Session.System_Database_Path, "Select Version_String_Number_Column From Databases_Compatible_App_Table"));
                 Assert.Equal(25L, Program_Session.Query(Circuit_Database_Path, "Select Count(*) From Components_Counts_Table"));
                 Assert.Equal(0L, Program_Session.Query(Circuit_Database_Path, "Select Count(*) From Clocks_Oscillations_Delays_Counts_Table"));
+                // Only the handler of the restarted scene takes the next exception.
+                File.Delete(Session.System_Database_Path);
+                Assert.Contains("Title Holder \"Action Blocked\"", Session.Execute("tap Grand Holder/Main Menu/Browse Circuit Button", "show"));
             }
         }
 

@@ -25,6 +25,16 @@ namespace Assets.GameObjects.Script.Exception_Handler_for_Android_My_Circuit
 			.logMessageReceived += Try_to_Handle;
 		}
 
+		/// <summary>
+		/// Unsubscribed when the holder goes (a scene reload), so only the live handler runs.
+		/// </summary>
+		void OnDestroy ()
+		{
+			Application
+			
+			.logMessageReceived -= Try_to_Handle;
+		}
+
 		void Try_to_Handle 
 		
 		(

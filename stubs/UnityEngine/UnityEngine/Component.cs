@@ -11,14 +11,24 @@ namespace UnityEngine
 
         [NonSerialized] internal bool Start_Called_Reference;
 
+        /// <summary>
+        /// As in Unity, a destroyed component has no game object or transform left to reach.
+        /// </summary>
         public GameObject gameObject
         {
-            get { return Game_Object_Reference; }
+            get
+            {
+                if (Is_Destroyed_Reference)
+                {
+                    throw new InvalidOperationException("MissingReferenceException: the " + GetType().Name + " has been destroyed but is still being accessed.");
+                }
+                return Game_Object_Reference;
+            }
         }
 
         public Transform transform
         {
-            get { return Game_Object_Reference.transform; }
+            get { return gameObject.transform; }
         }
 
         public string tag
