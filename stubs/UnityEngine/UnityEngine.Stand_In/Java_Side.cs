@@ -6,8 +6,8 @@
 //                                                             answers 0 (granted) or -1
 //   com.unity3d.player.UnityPermissions.requestUserPermissions(activity, string[], callback): on the
 //     next frame, callback.onPermissionGranted(p) or onPermissionDenied(p) for each permission
-//   The ad SDK: MobileAds.initialize(activity, appId); AdSize (static sizes, or (w, h));
-//     AdRequest.DEVICE_ID_EMULATOR; AdRequest$Builder (its setters return it; build()); Bundle
+//   The ad SDK: MobileAds.initialize(activity, appId); AdSize (BANNER, or (w, h));
+//     AdRequest.DEVICE_ID_EMULATOR (a stand-in id); AdRequest$Builder (its setters return it; build()); Bundle
 //     putString; HashMap put; Date(y, m, d); AdMobExtras(bundle); com.google.unity.ads.Banner and
 //     Interstitial (activity, listener): create, loadAd, show, hide, isLoaded, destroy.
 //     The device has no network: loadAd answers the listener's onAdFailedToLoad("No fill") on the
@@ -84,17 +84,11 @@ namespace UnityEngine.Stand_In
                 case "com.unity3d.player.UnityPlayer.currentActivity":
                     return Current_Activity_Reference;
                 case "com.google.android.gms.ads.AdRequest.DEVICE_ID_EMULATOR":
-                    return "B3EEABB8EE11C2BE770B684D95219ECB";
+                    return "stand-in emulator";
                 case "com.google.android.gms.ads.AdSize.BANNER":
-                    return Construct(Class_Name, new object[] { 320, 50 });
-                case "com.google.android.gms.ads.AdSize.MEDIUM_RECTANGLE":
-                    return Construct(Class_Name, new object[] { 300, 250 });
-                case "com.google.android.gms.ads.AdSize.FULL_BANNER":
-                    return Construct(Class_Name, new object[] { 468, 60 });
-                case "com.google.android.gms.ads.AdSize.LEADERBOARD":
-                    return Construct(Class_Name, new object[] { 728, 90 });
-                case "com.google.android.gms.ads.AdSize.SMART_BANNER":
-                    return Construct(Class_Name, new object[] { -1, -2 });
+                    Java_Object Size_Reference = new Java_Object(Class_Name);
+                    Size_Reference.Fields_Dictionary["type"] = Field_Name;
+                    return Size_Reference;
                 default:
                     throw new NotSupportedException("The stand-in device has no Java static field " + Class_Name + "." + Field_Name + ".");
             }
