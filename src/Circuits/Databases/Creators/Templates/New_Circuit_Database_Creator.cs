@@ -27,7 +27,7 @@ namespace Assets.GameObjects.Circuits.Databases.Creators.Templates
             Circuit_DB_Connection.Open_Database(ref Circuit_DB_Path);
             Circuit_DB_Connection.Close_Database();
 
-            return new Assets.GameObjects.SQLite.Template.Database_Information() { Path = Circuit_DB_Path };
+            return new Assets.GameObjects.SQLite.Template.Database_Information() { Path = Circuit_DB_Path, Password = string.Empty };
         }
     }
 }
