@@ -5,6 +5,7 @@ using UnityEngine;
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.
     Scripts.Transform_Modifiers.Templates
 {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     /// <summary>
     /// Attaches the middle-segment resizer to a VHV wire and subscribes it to both leads' drag and
     /// trigger-stay events.

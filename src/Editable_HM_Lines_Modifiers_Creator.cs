@@ -5,6 +5,7 @@ using UnityEngine;
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.
     Scripts.Transform_Modifiers.Templates
 {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     /// <summary>
     /// Batch form of the VHV middle-segment setup. Row i of the leads array holds the left and
     /// right lead of wire i.

@@ -5,6 +5,7 @@ using UnityEngine;
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.
     Scripts.Transform_Modifiers.Templates
 {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     /// <summary>
     /// Attaches a side-segment resizer to one child of an HVH wire and ties it to a single lead.
     /// </summary>

@@ -5,6 +5,7 @@ using UnityEngine;
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.
     Scripts.Transform_Modifiers.Templates
 {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     /// <summary>
     /// Reverses the middle-segment subscriptions, using the leads stored on the modifier itself.
     /// The same leads must still be in place.

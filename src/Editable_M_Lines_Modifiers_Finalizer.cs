@@ -4,6 +4,7 @@ using UnityEngine;
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.
     Scripts.Transform_Modifiers.Templates
 {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     /// <summary>
     /// Batch removal for wires being deleted. Each wire must still hold a middle modifier on child
     /// 1.

@@ -5,6 +5,7 @@ using Assets.GameObjects.Circuits.Components.Usual_Properties.
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.
     Scripts.Transform_Modifiers.Templates
 {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     /// <summary>
     /// Batch side-segment unhooking. It is run once per index, 0 and 2, to cover both sides.
     /// </summary>

@@ -4,6 +4,7 @@ using UnityEngine;
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.
     Scripts.Positions_Components_Modifiers.Templates
 {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     class VM_Lines_Pos_Coms_Modifiers_Creator
     {
         internal void Create(GameObject[] Editable_HVH_Wires_Array_Ref,

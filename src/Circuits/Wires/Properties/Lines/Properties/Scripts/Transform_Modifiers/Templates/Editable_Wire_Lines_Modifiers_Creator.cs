@@ -3,6 +3,7 @@ using Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scr
 using Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Scripts.Transform_Modifiers;
 
 namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Scripts.Transform_Modifiers.Templates {
+    using Drag_Method_Caller = Assets.GameObjects.Circuits.Components.Usual_Properties.Scripts.Events_Scripts.Drag_Method_Caller;
     /// <summary>
     /// Sets up a VHV wire with one middle line and two side lines. Child 1 is handled as the middle
     /// line, and children 0 and 2 as the side lines.
