@@ -1,7 +1,9 @@
 // Stands in for Unity's UnityEngine.Resources: Load(path) reads the prefab layout
 // <dataPath>/Resources/<path>.layout (see Stand_In/Layout_Loader.cs) or the sprite placeholder
-// <path>.sprite; LoadAll reads those files directly in a folder, sorted by file name. An asset
-// loaded twice is the same object until it is unloaded.
+// <path>.sprite; LoadAll reads those files directly in a folder, sorted by file name, and each
+// sprite sheet <name>.sheet there (a multiple-sprite texture: its text is the count of its sprites)
+// as its sprites <name>_0, <name>_1, ... in that order. An asset loaded twice is the same object
+// until it is unloaded.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,9 +40,11 @@ namespace UnityEngine
             {
                 return new Object[0];
             }
-            List<string> File_Paths = Directory.GetFiles(Folder_Path).Where(Each_Path => Each_Path.EndsWith(".layout", StringComparison.Ordinal) || Each_Path.EndsWith(".sprite", StringComparison.Ordinal)).ToList();
+            List<string> File_Paths = Directory.GetFiles(Folder_Path).Where(Each_Path => Each_Path.EndsWith(".layout", StringComparison.Ordinal) || Each_Path.EndsWith(".sprite", StringComparison.Ordinal) || Each_Path.EndsWith(".sheet", StringComparison.Ordinal)).ToList();
             File_Paths.Sort((First_Path, Second_Path) => string.CompareOrdinal(Path.GetFileName(First_Path), Path.GetFileName(Second_Path)));
-            return File_Paths.Select(Load_File).ToArray();
+            return File_Paths.SelectMany(Each_Path => Each_Path.EndsWith(".sheet", StringComparison.Ordinal)
+                ? Enumerable.Range(0, int.Parse(File.ReadAllText(Each_Path).Trim(), System.Globalization.CultureInfo.InvariantCulture)).Select(Each_Index => Load_File(Path.ChangeExtension(Each_Path, null) + "_" + Each_Index + ".sprite"))
+                : new[] { Load_File(Each_Path) }).ToArray();
         }
 
         public static T[] LoadAll<T>(string path) where T : Object

@@ -21,6 +21,7 @@ namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Models.Propert
 
             Color Color_Ref = Model_Image.color;
             Color_Ref.a = 0;
+            Model_Image.color = Color_Ref;
 
             // The sprite is looked up by the model's tag, so every model tag needs a matching
             // "<tag> Image File" under Resources.
