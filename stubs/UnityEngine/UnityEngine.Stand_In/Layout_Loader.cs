@@ -9,7 +9,8 @@
 //       inactive                    it starts inactive (default active)
 //       component <Type>            a component; <Type> is a Unity type's short name (RectTransform,
 //                                   Camera, Canvas, Image, Text, InputField, Toggle, ScrollRect,
-//                                   ContentSizeFitter, BoxCollider2D, Rigidbody2D) or a project
+//                                   ContentSizeFitter, VerticalLayoutGroup, BoxCollider2D,
+//                                   Rigidbody2D) or a project
 //                                   script's full class name (e.g. Assets.GameObjects.Foo.Script)
 //         <field> <value>           a value of that component, one a line, one level under it:
 //                                     Text / InputField:  text <the rest of the line>
@@ -41,7 +42,7 @@ namespace UnityEngine.Stand_In
         private static readonly Dictionary<string, Type> Unity_Types_Dictionary = new Dictionary<string, Type>
         {
             { "Camera", typeof(Camera) }, { "Canvas", typeof(Canvas) }, { "Image", typeof(Image) }, { "Text", typeof(Text) },
-            { "InputField", typeof(InputField) }, { "Toggle", typeof(Toggle) }, { "ScrollRect", typeof(ScrollRect) },
+            { "InputField", typeof(InputField) }, { "Toggle", typeof(Toggle) }, { "ScrollRect", typeof(ScrollRect) }, { "VerticalLayoutGroup", typeof(VerticalLayoutGroup) },
             { "ContentSizeFitter", typeof(ContentSizeFitter) }, { "BoxCollider2D", typeof(BoxCollider2D) }, { "Rigidbody2D", typeof(Rigidbody2D) }
         };
 
