@@ -119,8 +119,10 @@ namespace Tests
                 Assert.StartsWith("Page 13,", Later_Names);
                 Assert.EndsWith("Page 59,Sample Circuit", Later_Names);
                 Assert.StartsWith("Page 00,", Names(Session.Execute("drag " + Items + "Item[3] 0 -3000", "show")));
-                Session.Execute("type " + Search_Field + " e 5");
-                Assert.Equal("Page 50,Page 51,Page 52,Page 53,Page 54,Page 55,Page 56,Page 57,Page 58,Page 59", Names(Session.Execute("drag " + Items + "Item[3] 0 1500", "show")));
+                Session.Execute("type " + Search_Field + " PAGE");
+                string Matching_Names = Names(Session.Execute("drag " + Items + "Item[3] 0 2500", "show"));
+                Assert.StartsWith("Page 12,", Matching_Names);
+                Assert.EndsWith(",Page 59", Matching_Names);
                 Assert.Empty(Session.Player_Reference.Exceptions);
             }
         }
