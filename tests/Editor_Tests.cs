@@ -180,9 +180,9 @@ namespace Tests
                 Session.Execute("drag Grand Holder/Editor Event Area 200 100", "pinch Grand Holder/Editor Event Area 3000");
                 Assert.Equal((200f, 100f, 100f), (Find(null).position.x, Find(null).position.y, Find(null).position.z));
                 Session.Execute("pinch Grand Holder/Editor Event Area -300", "tap " + Bar + "Update Record Button");
-                Assert.Equal("200,100,250", Query(Session, "Select Position_X_Column || ',' || Position_Y_Column || ',' || Position_Z_Column From Circuit_Position_Table"));
+                Assert.Equal("200,100,400", Query(Session, "Select Position_X_Column || ',' || Position_Y_Column || ',' || Position_Z_Column From Circuit_Position_Table"));
                 Assert.StartsWith("Main Camera\nGrand Holder\n  Editor Event Area\n  A\n", Reopen(Session));
-                Assert.Equal((200f, 100f, 250f), (Find(null).position.x, Find(null).position.y, Find(null).position.z));
+                Assert.Equal((200f, 100f, 400f), (Find(null).position.x, Find(null).position.y, Find(null).position.z));
             }
         }
 

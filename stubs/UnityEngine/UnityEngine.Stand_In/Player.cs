@@ -159,8 +159,9 @@ namespace UnityEngine.Stand_In
             {
                 Pointers[Each_Pointer_Number] = new PointerEventData { pointerId = Each_Pointer_Number, position = Get_Screen_Point(Pinched_Object), pointerDrag = Handler_Object };
             }
-            // Fingers that come together start apart, so that they meet on the object.
-            float Start_Offset = Math.Max(0f, -Distance / 2f);
+            // Fingers that come together start apart, so that they end a pixel each side of the
+            // object (they never reach the same point, as real fingers don't).
+            float Start_Offset = Distance < 0f ? -Distance / 2f + 1f : 0f;
             Pointers[0].position = new Vector2(Pointers[0].position.x - Start_Offset, Pointers[0].position.y);
             Pointers[1].position = new Vector2(Pointers[1].position.x + Start_Offset, Pointers[1].position.y);
             float Step_Distance = Distance / 2f / Drag_Steps_Count;
