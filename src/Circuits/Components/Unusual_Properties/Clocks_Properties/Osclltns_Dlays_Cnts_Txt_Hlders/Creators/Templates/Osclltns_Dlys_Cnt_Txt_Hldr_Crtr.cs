@@ -13,7 +13,6 @@ namespace Assets.GameObjects.Circuits.Components.Unusual_Properties.Clocks_Prope
         {
             GameObject GO = Object.Instantiate(Resources.Load(Resource_Path_Reference), Editable_Clock_Reference.transform) as GameObject;
             GO.name = "Oscillations Delays Count Text Holder";
-            GO.AddComponent<Template.Text_Modifier_Script>();
         }
     }
 }
