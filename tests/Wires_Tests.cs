@@ -21,7 +21,7 @@ namespace Tests
 
         private const string Color_Form = "Grand Holder/Wire New Color Form/";
 
-        private const string Unselected_Wire = "        First Line [Image File]\n          Glow [Image File]\n        Middle Line [Image File]\n          Glow [Image File]\n        Last Line [Image File]\n          Glow [Image File]\n";
+        private static readonly string Unselected_Wire = Wire_Lines_Screen("");
 
         /// <summary>
         /// Makes the new circuit "A" with an And gate (Component-1) and a Not gate (Component-2)
@@ -41,6 +41,11 @@ namespace Tests
                 Session.Execute("tap " + Components + "Component-1/Lead[2]", "tap " + Components + "Component-2/Lead[0]");
             }
             return Session;
+        }
+
+        private static string Wire_Lines_Screen(string Marker)
+        {
+            return string.Concat(new[] { "First", "Middle", "Last" }.Select(Line => "        " + Line + " Line [Image File]\n          Glow [Image File]\n" + Marker));
         }
 
         /// <summary>
@@ -84,9 +89,9 @@ namespace Tests
                 string Screen = Session.Execute("tap " + Components + "Component-2/Lead[0]", "frames 1", "show");
                 Assert.Contains("    Wires Holder\n      Wire-1\n" + Unselected_Wire, Screen);
                 Assert.DoesNotContain("Marker", Screen);
-                string Wire_Rows = "Wire-1|HVH Wire ; Wire-1|1|Component-2|3|Component-1 ; HVH Wire|1 VHV Wire|0 ; Wire-1|0.8392157|0.007843138|0.007843138 ; Wire-1|112.5 ; 2";
+                string Wire_Rows = "Wire-1|HVH Wire ; Wire-1|1|Component-2|3|Component-1 ; HVH Wire|1 VHV Wire|0 ; Wire-1|0.8392157|0.007843138|0.007843138 ; Wire-1|137.5 ; 2";
                 Assert.Equal(Wire_Rows, Rows(Session));
-                Assert.Equal("168.8,100.0 130.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1 112.5,-12.5 18.0x243.0 0.84,0.01,0.01 0.84,0.01,0.01 1 56.2,-125.0 130.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1", Lines("Wire-1"));
+                Assert.Equal("181.2,100.0 105.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1 137.5,-12.5 18.0x243.0 0.84,0.01,0.01 0.84,0.01,0.01 1 93.8,-125.0 105.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1", Lines("Wire-1"));
                 Screen = Session.Execute("tap " + Components + "Component-2/Lead[0]", "tap " + Components + "Component-1/Lead[2]", "show");
                 Assert.Contains("Message Holder \"\tCannot connect the two pins, they already have a wire.\"", Screen);
                 Assert.Equal(Wire_Rows, Rows(Session));
@@ -94,6 +99,112 @@ namespace Tests
                 Assert.DoesNotContain("Marker", Session.Execute("show"));
                 Assert.Contains("      Wire-2\n", Session.Execute("tap " + Components + "Component-1/Lead[0]", "tap " + Components + "Component-1/Lead[1]", "show"));
                 Assert.Contains("Wire-2|2|Component-1|1|Component-1 ; HVH Wire|2 VHV Wire|0 ;", Rows(Session));
+            }
+        }
+
+        [Fact]
+        public void Tapping_A_Line_Selects_The_Wire_And_The_Bar_Going_Deselects_It()
+        {
+            using (Program_Session Session = Open_Editor())
+            {
+                string Screen = Session.Execute("tap " + Wires + "Wire-1/Last Line", "frames 1", "tap " + Wires + "Wire-1/First Line", "frames 1", "show");
+                Assert.Contains("  Wire Action Bar\n    Back Button\n    Wire Text Holder\n    Change Color Button\n    Change Type Button\n    Delete Button\n", Screen);
+                Assert.Contains("      Wire-1\n" + Wire_Lines_Screen("          Marker [Image File]\n"), Screen);
+                Assert.DoesNotContain("Editable Circuit Bar", Screen);
+                Assert.EndsWith(" 0", Lines("Wire-1"));
+                Screen = Session.Execute("tap " + Wire_Bar + "Back Button", "frames 1", "show");
+                Assert.Contains("      Wire-1\n" + Unselected_Wire + "  Editable Circuit Bar\n", Screen);
+                Assert.EndsWith(" 1", Lines("Wire-1"));
+            }
+        }
+
+        [Fact]
+        public void Change_Color_Marks_The_Current_Swatch_And_Another_Recolours_The_Wire_Written_By_Save()
+        {
+            using (Program_Session Session = Open_Editor())
+            {
+                Session.Execute("tap " + Wires + "Wire-1/Middle Line");
+                string Red_Lines = Lines("Wire-1");
+                Assert.Contains("      Red Color Button\n        Marker\n      Green Color Button\n", Session.Execute("tap " + Wire_Bar + "Change Color Button", "show"));
+                Assert.DoesNotContain("Blocker", Session.Execute("tap " + Color_Form + "Body/Red Color Button", "frames 1", "show"));
+                Session.Execute("tap " + Wire_Bar + "Change Color Button", "tap " + Color_Form + "Internal Bar w Form Destroyer/Close Button", "frames 1");
+                Assert.Equal(Red_Lines, Lines("Wire-1"));
+                string Screen = Session.Execute("tap " + Wire_Bar + "Change Color Button", "tap " + Color_Form + "Body/Green Color Button", "frames 1", "show");
+                Assert.DoesNotContain("Color Form", Screen);
+                Assert.Contains("  Wire Action Bar\n", Screen);
+                Assert.Equal(Red_Lines.Replace("0.84,0.01,0.01", "0.00,0.60,0.00"), Lines("Wire-1"));
+                Assert.Contains("Wire-1|0.8392157|", Rows(Session));
+                Session.Execute("tap " + Wire_Bar + "Back Button", "tap " + Bar + "Update Record Button");
+                Assert.Contains(" ; Wire-1|0|0.6|0 ; ", Rows(Session));
+            }
+        }
+
+        [Fact]
+        public void Change_Type_Replaces_The_Wire_With_One_Of_The_Other_Shape_Between_The_Same_Leads()
+        {
+            using (Program_Session Session = Open_Editor())
+            {
+                string Screen = Session.Execute("tap " + Wires + "Wire-1/Middle Line", "tap " + Wire_Bar + "Change Type Button", "frames 1", "show");
+                Assert.Contains("    Wires Holder\n      Wire-2\n" + Unselected_Wire + "  Editable Circuit Bar\n", Screen);
+                Assert.Equal("Wire-2|VHV Wire ; Wire-2|1|Component-2|3|Component-1 ; HVH Wire|0 VHV Wire|1 ; Wire-2|0.8392157|0.007843138|0.007843138 ; Wire-2|-12.5 ; 1", Rows(Session));
+                Assert.Equal("225.0,43.8 18.0x130.5 0.84,0.01,0.01 0.84,0.01,0.01 1 137.5,-12.5 193.0x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1 50.0,-68.8 18.0x130.5 0.84,0.01,0.01 0.84,0.01,0.01 1", Lines("Wire-2"));
+                Session.Execute("tap " + Wires + "Wire-2/Middle Line", "tap " + Wire_Bar + "Change Type Button", "frames 1");
+                Assert.Equal("Wire-1|HVH Wire ; Wire-1|1|Component-2|3|Component-1 ; HVH Wire|1 VHV Wire|0 ; Wire-1|0.8392157|0.007843138|0.007843138 ; Wire-1|137.5 ; 2", Rows(Session));
+            }
+        }
+
+        [Fact]
+        public void Delete_Removes_The_Wire_And_Deleting_A_Component_Removes_Its_Wires()
+        {
+            using (Program_Session Session = Open_Editor())
+            {
+                Session.Execute("tap " + Components + "Component-1/Lead[0]", "tap " + Components + "Component-1/Lead[1]", "tap " + Components + "Component-2/Lead[1]", "tap " + Components + "Component-1/Lead[0]");
+                string Screen = Session.Execute("tap " + Wires + "Wire-1/Middle Line", "tap " + Wire_Bar + "Delete Button", "frames 1", "show");
+                Assert.Contains("    Wires Holder\n      Wire-2\n" + Unselected_Wire + "      Wire-3\n" + Unselected_Wire + "  Editable Circuit Bar\n", Screen);
+                Assert.Equal("Wire-2|HVH Wire Wire-3|HVH Wire ; Wire-2|2|Component-1|1|Component-1 Wire-3|1|Component-1|2|Component-2 ; HVH Wire|2 VHV Wire|0 ; Wire-2|0.8392157|0.007843138|0.007843138 Wire-3|0.8392157|0.007843138|0.007843138 ; Wire-2|-50 Wire-3|87.5 ; 1", Rows(Session));
+                Session.Execute("double-tap " + Components + "Component-2", "frames 5", "tap Grand Holder/Component wout Unusual Properties Bar/Delete Button", "frames 1");
+                Assert.Contains("    Wires Holder\n      Wire-2\n" + Unselected_Wire + "  Editable Circuit Bar\n", Session.Execute("show"));
+                Assert.Equal("Wire-2|HVH Wire ; Wire-2|2|Component-1|1|Component-1 ; HVH Wire|1 VHV Wire|0 ; Wire-2|0.8392157|0.007843138|0.007843138 ; Wire-2|-50 ; 1", Rows(Session));
+            }
+        }
+
+        [Fact]
+        public void Dragging_The_Middle_Line_And_Moving_Or_Rotating_A_Component_Reshape_The_Wire()
+        {
+            using (Program_Session Session = Open_Editor())
+            {
+                Session.Execute("drag " + Wires + "Wire-1/Middle Line 50 30");
+                Assert.Equal("206.2,100.0 55.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1 187.5,-12.5 18.0x243.0 0.84,0.01,0.01 0.84,0.01,0.01 1 118.8,-125.0 155.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1", Lines("Wire-1"));
+                Assert.Contains("Wire-1|137.5 ;", Rows(Session));
+                Session.Execute("tap " + Bar + "Update Record Button");
+                Assert.Contains("Wire-1|187.5 ;", Rows(Session));
+                Session.Execute("drag " + Components + "Component-2 100 40");
+                Assert.Equal("256.2,140.0 155.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1 187.5,7.5 18.0x283.0 0.84,0.01,0.01 0.84,0.01,0.01 1 118.8,-125.0 155.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1", Lines("Wire-1"));
+                Session.Execute("double-tap " + Components + "Component-1", "frames 5", "tap Grand Holder/Component wout Unusual Properties Bar/Rotate Button");
+                Assert.Equal("256.2,140.0 155.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1 187.5,-17.5 18.0x333.0 0.84,0.01,0.01 0.84,0.01,0.01 1 93.8,-175.0 205.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1", Lines("Wire-1"));
+                Session.Execute("tap Grand Holder/Component wout Unusual Properties Bar/Back Button", "tap " + Bar + "Update Record Button");
+                Assert.Contains("Wire-1|187.5 ;", Rows(Session));
+            }
+        }
+
+        [Fact]
+        public void Saved_Wires_Reopen_With_The_Same_Leads_Shapes_Colours_And_Offsets()
+        {
+            using (Program_Session Session = Open_Editor())
+            {
+                Session.Execute("tap " + Components + "Component-1/Lead[0]", "tap " + Components + "Component-2/Lead[1]",
+                    "tap " + Wires + "Wire-2/Middle Line", "tap " + Wire_Bar + "Change Color Button", "tap " + Color_Form + "Body/Blue Color Button",
+                    "tap " + Wire_Bar + "Change Type Button", "drag " + Wires + "Wire-1/Middle Line -40 0", "drag " + Wires + "Wire-3/Middle Line 0 60",
+                    "tap " + Wires + "Wire-1/Middle Line", "tap " + Wire_Bar + "Change Color Button", "tap " + Color_Form + "Body/Yellow Color Button",
+                    "tap " + Wire_Bar + "Back Button", "tap " + Bar + "Update Record Button");
+                string Saved_Lines = Lines("Wire-1") + "\n" + Lines("Wire-3");
+                string Saved_Rows = Rows(Session);
+                Assert.Equal("Wire-1|HVH Wire Wire-3|VHV Wire ; Wire-1|1|Component-2|3|Component-1 Wire-3|2|Component-2|1|Component-1 ; HVH Wire|1 VHV Wire|1 ; Wire-1|1|0.8|0 Wire-3|0.8392157|0.007843138|0.007843138 ; Wire-1|97.5 Wire-3|60 ; 2", Saved_Rows);
+                string Screen = Session.Execute("tap " + Bar + "Back Button", "tap Grand Holder/Main Menu/Browse Circuit Button",
+                    "tap Grand Holder/Circuits List/Items Container/Item[0]/Menu Button", "tap Grand Holder/Circuits List Item Menu/Edit", "frames 1", "show");
+                Assert.Contains("    Wires Holder\n      Wire-1\n" + Unselected_Wire + "      Wire-3\n" + Unselected_Wire + "  Editable Circuit Bar\n", Screen);
+                Assert.Equal(Saved_Lines, Lines("Wire-1") + "\n" + Lines("Wire-3"));
+                Assert.Equal(Saved_Rows, Rows(Session));
             }
         }
     }
