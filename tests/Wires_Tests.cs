@@ -99,6 +99,9 @@ namespace Tests
                 Assert.DoesNotContain("Marker", Session.Execute("show"));
                 Assert.Contains("      Wire-2\n", Session.Execute("tap " + Components + "Component-1/Lead[0]", "tap " + Components + "Component-1/Lead[1]", "show"));
                 Assert.Contains("Wire-2|2|Component-1|1|Component-1 ; HVH Wire|2 VHV Wire|0 ;", Rows(Session));
+                Program_Session.Query(Path.Combine(Session.Circuits_Files_Folder_Path, "A Database.db"), "Update Wires_Names_Gnertor_Mtrials_Table Set Number_Max_Column = 2");
+                Assert.Contains("\tCannot create a new wire anymore, maximum count is reached.", Session.Execute("tap " + Components + "Component-2/Lead[1]", "show"));
+                Assert.DoesNotContain("Marker", Session.Execute("show"));
             }
         }
 
