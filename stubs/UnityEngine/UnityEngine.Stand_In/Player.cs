@@ -293,7 +293,7 @@ namespace UnityEngine.Stand_In
         }
 
         /// <summary>
-        /// Name, then "text" of a Text or InputField, [sprite] of an Image, [x]/[ ] of a Toggle, in
+        /// Name, then "text" of a Text or InputField, [sprite] of an enabled Image, [x]/[ ] of a Toggle, in
         /// component order; a new line inside a text is shown as \n, to keep one line an object.
         /// </summary>
         private static void Show_Object(GameObject Shown_Object, int Level, StringBuilder Tree)
@@ -313,7 +313,7 @@ namespace UnityEngine.Stand_In
                 {
                     Tree.Append(" \"").Append(((InputField)Each_Component).text.Replace("\r", "").Replace("\n", "\\n")).Append('"');
                 }
-                else if (Each_Component is Image && ((Image)Each_Component).sprite != null)
+                else if (Each_Component is Image && ((Image)Each_Component).enabled && ((Image)Each_Component).sprite != null)
                 {
                     Tree.Append(" [").Append(((Image)Each_Component).sprite.name).Append(']');
                 }
