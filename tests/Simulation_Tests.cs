@@ -1,0 +1,120 @@
+// Simulation: circuits written into the Sample Circuit's database, opened by View (or Edit) from
+// the circuits list, computing as their components' and wires' main scripts say.
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Tests
+{
+    public class Simulation_Tests
+    {
+        private const string Components = "Grand Holder/Sample Circuit/Components Holder/";
+
+        /// <summary>
+        /// Writes the rows of the components ("Name:Type") and HVH wires ("Name.Lead Name.Lead", the
+        /// lead a child index) into the Sample Circuit's database; returns the database's path.
+        /// </summary>
+        private static string Write_Circuit(Program_Session Session, string[] Component_Descriptions, params string[] Wire_Descriptions)
+        {
+            string Database_Path = Path.Combine(Session.Circuits_Files_Folder_Path, "Sample Circuit Database.db");
+            for (int Index = 0; Index < Component_Descriptions.Length; Index++)
+            {
+                string[] Parts = Component_Descriptions[Index].Split(':');
+                Program_Session.Query(Database_Path, "Insert into Components_Names_and_Types_Table Values($0, $1)", Parts[0], Parts[1]);
+                Program_Session.Query(Database_Path, "Insert into Components_Positions_Table Values($0, $1, $2)", Parts[0], (Index % 8 * 500 - 1800).ToString(), (Index / 8 * -600 + 1200).ToString());
+                Program_Session.Query(Database_Path, "Insert into Components_Rotations_Z_Table Values($0, '0')", Parts[0]);
+                Program_Session.Query(Database_Path, "Update Components_Counts_Table Set Count_Column = Count_Column + 1 Where Components_Type_Column = $0", Parts[1]);
+            }
+            for (int Index = 0; Index < Wire_Descriptions.Length; Index++)
+            {
+                string[] Leads = Wire_Descriptions[Index].Split(' ', '.');
+                string Wire_Name = "Wire-" + (Index + 1);
+                Program_Session.Query(Database_Path, "Insert into Wires_Names_and_Types_Table Values($0, 'HVH Wire')", Wire_Name);
+                Program_Session.Query(Database_Path, "Insert into Wires_Leads_Table Values($0, $1, $2, $3, $4)", Wire_Name, int.Parse(Leads[1]), Leads[0], int.Parse(Leads[3]), Leads[2]);
+                Program_Session.Query(Database_Path, "Insert into Wires_Lines_Images_Colors_Table Values($0, '1', '1', '1')", Wire_Name);
+                Program_Session.Query(Database_Path, "Insert into Wires_Middle_Lines_Loc_Pos_Coms_Table Values($0, '0')", Wire_Name);
+            }
+            Program_Session.Query(Database_Path, "Update Wires_Counts_Table Set Count_Column = $0 Where Wires_Type_Column = 'HVH Wire'", Wire_Descriptions.Length);
+            Program_Session.Query(Database_Path, "Update Cmpnents_Names_Gnertor_Mtrials_Table Set Number_Column = $0", Component_Descriptions.Length + 1);
+            Program_Session.Query(Database_Path, "Update Wires_Names_Gnertor_Mtrials_Table Set Number_Column = $0", Wire_Descriptions.Length + 1);
+            Program_Session.Query(Database_Path, "Update Circuit_Position_Table Set Position_Z_Column = '300'");
+            return Database_Path;
+        }
+
+        /// <summary>
+        /// Browse, the Sample Circuit's menu, then View or Edit; returns the screen.
+        /// </summary>
+        private static string Open(Program_Session Session, string Choice)
+        {
+            return Session.Execute("tap Grand Holder/Main Menu/Browse Circuit Button", "tap Grand Holder/Circuits List/Items Container/Item/Menu Button",
+                "tap Grand Holder/Circuits List Item Menu/" + Choice, "frames 3", "show");
+        }
+
+        /// <summary>
+        /// The sprite indices that the named components show, joined by ','.
+        /// </summary>
+        private static string Sprites(string Screen, params string[] Names)
+        {
+            return string.Join(",", Names.Select(Name => Regex.Match(Screen, "\n *" + Name + " \\[Image File_(\\d+)\\]").Groups[1].Value));
+        }
+
+        /// <summary>
+        /// Taps the switches in the viewer, lets the values settle and returns the screen.
+        /// </summary>
+        private static string Tap(Program_Session Session, params string[] Switch_Names)
+        {
+            return Session.Execute(Switch_Names.Select(Name => "tap " + Components + Name).Concat(new[] { "frames 4", "show" }).ToArray());
+        }
+
+        [Fact]
+        public void Gates_Drive_Their_Bulbs_To_Their_Truth_Tables()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                Session.Start();
+                string[] Gates = { "And", "Or", "Not", "Nand", "Nor", "Xor", "Xnor", "Buffer" };
+                Write_Circuit(Session, new[] { "A:Switch", "B:Switch" }.Concat(Gates.Select(Gate => Gate + ":" + Gate + " Logic Gate")).Concat(Gates.Select(Gate => "L" + Gate + ":Bulb")).ToArray(),
+                    Gates.SelectMany(Gate => Gate == "Not" || Gate == "Buffer" ? new[] { "A.1 " + Gate + ".1", Gate + ".2 L" + Gate + ".1" } : new[] { "A.1 " + Gate + ".1", "B.1 " + Gate + ".2", Gate + ".3 L" + Gate + ".1" }).ToArray());
+                string[] Bulbs = Gates.Select(Gate => "L" + Gate).ToArray();
+                // A, B = 0, 0; then 1, 0; 1, 1; 0, 1 (the Not and the Buffer read A alone).
+                Assert.Equal("0,0,1,1,1,0,1,0", Sprites(Open(Session, "View"), Bulbs));
+                Assert.Equal("0,1,0,1,0,1,0,1", Sprites(Tap(Session, "A"), Bulbs));
+                Assert.Equal("1,1,0,0,0,0,1,1", Sprites(Tap(Session, "B"), Bulbs));
+                Assert.Equal("0,1,1,1,0,1,0,0", Sprites(Tap(Session, "A"), Bulbs));
+                Assert.Empty(Session.Player_Reference.Exceptions);
+            }
+        }
+
+        [Fact]
+        public void Flip_Flops_Keep_And_Change_Their_Outputs_And_Preset_And_Clear_Force_Them()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                Session.Start();
+                // Name, type, the switches on its input leads in lead order; Q and not-Q follow.
+                string[][] Flip_Flops = new[] { "SRNand:Basic SR Nand Flip Flop:A,C,B", "SRNor:Basic SR Nor Flip Flop:A,C,B", "D:Basic D Flip Flop:A,C", "JK:Basic JK Flip Flop:A,C,B",
+                    "T:Basic T Flip Flop:A,C", "DW:D Flip Flop w PRE and CLR:A,C,P,R", "JKW:JK Flip Flop w PRE and CLR:A,C,B,P,R", "SRNandW:SR Nand Flip Flop w PRE and CLR:A,C,B,P,R",
+                    "SRNorW:SR Nor Flip Flop w PRE and CLR:A,C,B,P2,R2", "TW:T Flip Flop w PRE and CLR:A,C,P,R" }.Select(Each => Each.Split(':')).ToArray();
+                Write_Circuit(Session, new[] { "A", "B", "C", "P", "R", "P2", "R2" }.Select(Name => Name + ":Switch").Concat(Flip_Flops.Select(Each => Each[0] + ":" + Each[1]))
+                    .Concat(Flip_Flops.SelectMany(Each => new[] { "Q" + Each[0] + ":Bulb", "N" + Each[0] + ":Bulb" })).ToArray(),
+                    Flip_Flops.SelectMany(Each => Each[2].Split(',').Select((Switch, Lead) => Switch + ".1 " + Each[0] + "." + (Lead + 1))
+                        .Concat(new[] { Each[0] + "." + (Each[2].Split(',').Length + 1) + " Q" + Each[0] + ".1", Each[0] + "." + (Each[2].Split(',').Length + 2) + " N" + Each[0] + ".1" })).ToArray());
+                string[] Bulbs = Flip_Flops.SelectMany(Each => new[] { "Q" + Each[0], "N" + Each[0] }).ToArray();
+                // Inputs undriven: the basic ones hold Q=0, the NAND-model ones with PRE and CLR low give Q = not-Q = 1.
+                Assert.Equal("0,1,0,1,0,1,0,1,0,1,1,1,1,1,1,1,0,1,1,1", Sprites(Open(Session, "View"), Bulbs));
+                // PRE and CLR (active low) released, the clock high with the data low: all hold Q=0.
+                Assert.Equal("0,1,0,1,0,1,0,1,0,1,0,1,0,1,0,1,0,1,0,1", Sprites(Tap(Session, "P", "R", "C", "C"), Bulbs));
+                // A high and one clock frame: set (SR Nor's lead 1 resets), D takes 1, JK sets, T toggles once.
+                Assert.Equal("1,0,0,1,1,0,1,0,1,0,1,0,1,0,1,0,0,1,1,0", Sprites(Tap(Session, "A", "C", "C"), Bulbs));
+                // A low, B high and one clock frame: reset (SR Nor's lead 3 sets); the T ones keep their state.
+                Assert.Equal("0,1,1,0,0,1,0,1,1,0,0,1,0,1,0,1,1,0,1,0", Sprites(Tap(Session, "A", "B", "C", "C"), Bulbs));
+                // Preset: PRE low forces Q=1 (the SR Nor one's lead 4 high forces Q=0).
+                Assert.Equal("0,1,1,0,0,1,0,1,1,0,1,0,1,0,1,0,0,1,1,0", Sprites(Tap(Session, "P", "P2"), Bulbs));
+                // Clear: CLR low forces Q=0 (the SR Nor one's lead 5 high forces Q=1).
+                Assert.Equal("0,1,1,0,0,1,0,1,1,0,0,1,0,1,0,1,1,0,0,1", Sprites(Tap(Session, "P", "R", "P2", "R2"), Bulbs));
+                Assert.Empty(Session.Player_Reference.Exceptions);
+            }
+        }
+    }
+}
