@@ -116,5 +116,44 @@ namespace Tests
                 Assert.Empty(Session.Player_Reference.Exceptions);
             }
         }
+
+        [Fact]
+        public void Clocks_Flip_After_Their_Counts_Of_Delays_And_Their_Bulbs_Follow()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                Session.Start();
+                string Database_Path = Write_Circuit(Session, new[] { "K1:Clock", "K3:Clock", "L1:Bulb", "L3:Bulb" }, "K1.1 L1.1", "K3.1 L3.1");
+                Program_Session.Query(Database_Path, "Insert into Clocks_Oscillations_Delays_Counts_Table Values('K1', 1), ('K3', 3)");
+                Open(Session, "View");
+                string[] Samples = Enumerable.Range(0, 24).Select(Frame => Sprites(Session.Execute("frames 1", "show"), "L1", "L3")).ToArray();
+                // A clock flips every count + 1 frames: the runs between the first and the last are that long.
+                foreach ((int Bulb_Index, int Count) in new[] { (0, 1), (1, 3) })
+                {
+                    string Lights = string.Concat(Samples.Select(Sample => Sample.Split(',')[Bulb_Index]));
+                    string[] Runs = Regex.Matches(Lights, "0+|1+").Select(Run => Run.Value).ToArray();
+                    Assert.True(Runs.Length >= 5, Lights);
+                    Assert.All(Runs.Skip(1).SkipLast(1), Run => Assert.Equal(Count + 1, Run.Length));
+                }
+                Assert.Empty(Session.Player_Reference.Exceptions);
+            }
+        }
+
+        [Fact]
+        public void Displays_Show_The_Sprite_Of_The_Value_On_Their_Leads()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                Session.Start();
+                string[] Switches = { "S1", "S2", "S3", "S4" };
+                Write_Circuit(Session, Switches.Select(Name => Name + ":Switch").Concat(new[] { "H:High Constant Provider", "Lo:Low Constant Provider", "F:Four Lead Display", "G:Seven Segment Display" }).ToArray(),
+                    Switches.SelectMany((Name, Index) => new[] { Name + ".1 F." + (Index + 1), Name + ".1 G." + (Index + 1) }).Concat(new[] { "Lo.1 G.5", "H.1 G.6" }).ToArray());
+                // The seven-segment display's lead 6 is high (32) and lead 5 low.
+                Assert.Equal("0,32", Sprites(Open(Session, "View"), "F", "G"));
+                Assert.Equal("5,37", Sprites(Tap(Session, "S1", "S3"), "F", "G"));
+                Assert.Equal("12,44", Sprites(Tap(Session, "S1", "S4"), "F", "G"));
+                Assert.Empty(Session.Player_Reference.Exceptions);
+            }
+        }
     }
 }
