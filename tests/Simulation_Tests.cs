@@ -155,5 +155,37 @@ namespace Tests
                 Assert.Empty(Session.Player_Reference.Exceptions);
             }
         }
+
+        [Fact]
+        public void Viewer_Computes_Read_Only_Pans_And_Pinches_Unsaved_And_Its_Bar_Leads_Out_And_Back()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                string Menu_Screen = Session.Start();
+                string Database_Path = Write_Circuit(Session, new[] { "A:Switch", "B:Switch", "G:And Logic Gate", "L:Bulb" }, "A.1 G.1", "B.1 G.2", "G.3 L.1");
+                byte[] Database_Bytes = File.ReadAllBytes(Database_Path);
+                string Viewer_Screen = Open(Session, "View");
+                UnityEngine.Transform Circuit = UnityEngine.Stand_In.Runtime.Root_Objects_List.Find(Root => Root.name == "Grand Holder").transform.GetChild(1);
+                UnityEngine.Vector3 Gate_Position = Circuit.GetChild(0).GetChild(2).localPosition, Circuit_Position = Circuit.position;
+                // A drag, a double tap and a lead's tap on the gate move, select and mark nothing.
+                Assert.Equal(Viewer_Screen, Session.Execute("drag " + Components + "G 100 50", "double-tap " + Components + "G", "tap " + Components + "G/Lead", "frames 3", "show"));
+                Assert.Equal(Gate_Position, Circuit.GetChild(0).GetChild(2).localPosition);
+                Assert.Equal("1,1,1", Sprites(Tap(Session, "A", "B"), "A", "B", "L"));
+                Session.Execute("drag Grand Holder/Viewer Event Area 100 50");
+                Assert.NotEqual((Circuit_Position.x, Circuit_Position.y), (Circuit.position.x, Circuit.position.y));
+                Session.Execute("pinch Grand Holder/Viewer Event Area 200");
+                Assert.NotEqual(Circuit_Position.z, Circuit.position.z);
+                string Lit_Screen = Session.Execute("show");
+                Assert.Contains("  Help Center\n    Introduction\n", Session.Execute("tap Grand Holder/Not Editable Circuit Bar/Help Center Button", "show"));
+                Assert.Contains("Title Holder \"Circuit Information\"", Session.Execute("tap Grand Holder/Help Center/Introduction/Close Button Holder/Close Button", "tap Grand Holder/Not Editable Circuit Bar/Info Button", "show"));
+                string Lessons_Screen = Session.Execute("tap Grand Holder/Message Form/Internal Bar w Form Destroyer/Close Button", "tap Grand Holder/Not Editable Circuit Bar/Lessons Center Button", "show");
+                Assert.Contains("  Lessons Center\n", Lessons_Screen);
+                Assert.Contains("  Lessons Center with Back Not Editable Circuit Bar\n    Back Button\n", Lessons_Screen);
+                Assert.Equal(Lit_Screen, Session.Execute("tap Grand Holder/Lessons Center with Back Not Editable Circuit Bar/Back Button", "show"));
+                Assert.Equal(Menu_Screen, Session.Execute("tap Grand Holder/Not Editable Circuit Bar/Back Button", "show"));
+                Assert.Equal(Database_Bytes, File.ReadAllBytes(Database_Path));
+                Assert.Empty(Session.Player_Reference.Exceptions);
+            }
+        }
     }
 }
