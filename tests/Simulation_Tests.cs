@@ -67,6 +67,14 @@ namespace Tests
             return Session.Execute(Switch_Names.Select(Name => "tap " + Components + Name).Concat(new[] { "frames 4", "show" }).ToArray());
         }
 
+        /// <summary>
+        /// The names of the wires whose glow shows, joined by ','.
+        /// </summary>
+        private static string Glowing(string Screen)
+        {
+            return string.Join(",", Regex.Matches(Screen, "(Wire-\\d+)\n[^\n]*\n *Glow \\[").Select(Each_Match => Each_Match.Groups[1].Value));
+        }
+
         [Fact]
         public void Gates_Drive_Their_Bulbs_To_Their_Truth_Tables()
         {
@@ -184,6 +192,54 @@ namespace Tests
                 Assert.Equal(Lit_Screen, Session.Execute("tap Grand Holder/Lessons Center with Back Not Editable Circuit Bar/Back Button", "show"));
                 Assert.Equal(Menu_Screen, Session.Execute("tap Grand Holder/Not Editable Circuit Bar/Back Button", "show"));
                 Assert.Equal(Database_Bytes, File.ReadAllBytes(Database_Path));
+                Assert.Empty(Session.Player_Reference.Exceptions);
+            }
+        }
+
+        [Fact]
+        public void Editor_Switch_Turns_On_A_Single_Tap_After_The_Double_Tap_Window_And_Constants_Drive_High_And_Low()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                Session.Start();
+                Write_Circuit(Session, new[] { "S:Switch", "H:High Constant Provider", "Lo:Low Constant Provider", "L:Bulb", "LH:Bulb", "LL:Bulb" }, "S.1 L.1", "H.1 LH.1", "Lo.1 LL.1");
+                string Editor_Screen = Open(Session, "Edit");
+                Assert.Equal("0,0,1,0", Sprites(Editor_Screen, "S", "L", "LH", "LL"));
+                Assert.Equal("Wire-2", Glowing(Editor_Screen));
+                // A single tap waits out the double tap's window (four waits of 0.065 s) before it toggles.
+                Assert.Equal("0,0", Sprites(Session.Execute("tap " + Components + "S", "show"), "S", "L"));
+                string Switched_Screen = Session.Execute("frames 20", "show");
+                Assert.Equal("1,1,1,0", Sprites(Switched_Screen, "S", "L", "LH", "LL"));
+                Assert.Equal("Wire-1,Wire-2", Glowing(Switched_Screen));
+                Assert.Equal("0,0", Sprites(Session.Execute("tap " + Components + "S", "frames 20", "show"), "S", "L"));
+                // A double tap selects the switch instead of toggling it.
+                string Selected_Screen = Session.Execute("double-tap " + Components + "S", "frames 20", "show");
+                Assert.Equal("0,0", Sprites(Selected_Screen, "S", "L"));
+                Assert.Contains("  Component wout Unusual Properties Bar\n", Selected_Screen);
+                Assert.Empty(Session.Player_Reference.Exceptions);
+            }
+        }
+
+        [Fact]
+        public void Wires_Carry_And_Glow_Either_Way_And_A_Deleted_Wire_Leaves_Its_Input_Undriven()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                Session.Start();
+                string Database_Path = Write_Circuit(Session, new[] { "S:Switch", "H:High Constant Provider", "L:Bulb", "LH:Bulb" }, "S.1 L.1", "LH.1 H.1");
+                Open(Session, "Edit");
+                string Switched_Screen = Session.Execute("tap " + Components + "S", "frames 20", "show");
+                Assert.Equal("1,1,1", Sprites(Switched_Screen, "S", "L", "LH"));
+                Assert.Equal("Wire-1,Wire-2", Glowing(Switched_Screen));
+                foreach (string Wire_Name in new[] { "Wire-1", "Wire-2" })
+                {
+                    Session.Execute("tap Grand Holder/Sample Circuit/Wires Holder/" + Wire_Name + "/Middle Line", "tap Grand Holder/Wire Action Bar/Delete Button", "frames 3");
+                }
+                // The sources keep their values on new inputs; the bulbs' leads hold the old ones, now low.
+                string Unwired_Screen = Session.Execute("show");
+                Assert.Equal("1,0,0", Sprites(Unwired_Screen, "S", "L", "LH"));
+                Assert.DoesNotContain("Wire-", Unwired_Screen);
+                Assert.Equal(0L, Program_Session.Query(Database_Path, "Select Count(*) From Wires_Leads_Table"));
                 Assert.Empty(Session.Player_Reference.Exceptions);
             }
         }
