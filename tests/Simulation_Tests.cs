@@ -211,7 +211,9 @@ namespace Tests
                 string Switched_Screen = Session.Execute("frames 20", "show");
                 Assert.Equal("1,1,1,0", Sprites(Switched_Screen, "S", "L", "LH", "LL"));
                 Assert.Equal("Wire-1,Wire-2", Glowing(Switched_Screen));
-                Assert.Equal("0,0", Sprites(Session.Execute("tap " + Components + "S", "frames 20", "show"), "S", "L"));
+                string Switched_Off_Screen = Session.Execute("tap " + Components + "S", "frames 20", "show");
+                Assert.Equal("0,0", Sprites(Switched_Off_Screen, "S", "L"));
+                Assert.Equal("Wire-2", Glowing(Switched_Off_Screen));
                 // A double tap selects the switch instead of toggling it.
                 string Selected_Screen = Session.Execute("double-tap " + Components + "S", "frames 20", "show");
                 Assert.Equal("0,0", Sprites(Selected_Screen, "S", "L"));
@@ -226,18 +228,20 @@ namespace Tests
             using (Program_Session Session = new Program_Session())
             {
                 Session.Start();
-                string Database_Path = Write_Circuit(Session, new[] { "S:Switch", "H:High Constant Provider", "L:Bulb", "LH:Bulb" }, "S.1 L.1", "LH.1 H.1");
+                // The Not gate (input undriven) and the D flip-flop's not-Q are high.
+                string Database_Path = Write_Circuit(Session, new[] { "S:Switch", "H:High Constant Provider", "N:Not Logic Gate", "D:Basic D Flip Flop", "L:Bulb", "LH:Bulb", "LN:Bulb", "LD:Bulb" },
+                    "S.1 L.1", "LH.1 H.1", "N.2 LN.1", "D.4 LD.1");
                 Open(Session, "Edit");
                 string Switched_Screen = Session.Execute("tap " + Components + "S", "frames 20", "show");
-                Assert.Equal("1,1,1", Sprites(Switched_Screen, "S", "L", "LH"));
-                Assert.Equal("Wire-1,Wire-2", Glowing(Switched_Screen));
-                foreach (string Wire_Name in new[] { "Wire-1", "Wire-2" })
+                Assert.Equal("1,1,1,1,1", Sprites(Switched_Screen, "S", "L", "LH", "LN", "LD"));
+                Assert.Equal("Wire-1,Wire-2,Wire-3,Wire-4", Glowing(Switched_Screen));
+                foreach (string Wire_Name in new[] { "Wire-1", "Wire-2", "Wire-3", "Wire-4" })
                 {
                     Session.Execute("tap Grand Holder/Sample Circuit/Wires Holder/" + Wire_Name + "/Middle Line", "tap Grand Holder/Wire Action Bar/Delete Button", "frames 3");
                 }
                 // The sources keep their values on new inputs; the bulbs' leads hold the old ones, now low.
                 string Unwired_Screen = Session.Execute("show");
-                Assert.Equal("1,0,0", Sprites(Unwired_Screen, "S", "L", "LH"));
+                Assert.Equal("1,0,0,0,0", Sprites(Unwired_Screen, "S", "L", "LH", "LN", "LD"));
                 Assert.DoesNotContain("Wire-", Unwired_Screen);
                 Assert.Equal(0L, Program_Session.Query(Database_Path, "Select Count(*) From Wires_Leads_Table"));
                 Assert.Empty(Session.Player_Reference.Exceptions);
