@@ -23,6 +23,8 @@ namespace Tests
 
         private static readonly string Unselected_Wire = Wire_Lines_Screen("");
 
+        private static readonly string Glowing_Wire = Wire_Lines_Screen("", " [Image File]");
+
         /// <summary>
         /// Makes the new circuit "A" with an And gate (Component-1) and a Not gate (Component-2)
         /// and, unless told not to, the wire Wire-1 from the And gate's last lead to the Not gate's
@@ -43,9 +45,12 @@ namespace Tests
             return Session;
         }
 
-        private static string Wire_Lines_Screen(string Marker)
+        /// <summary>
+        /// A wire's lines as show prints them; a glow's sprite is seen while a lead drives the wire.
+        /// </summary>
+        private static string Wire_Lines_Screen(string Marker, string Glow_Sprite = "")
         {
-            return string.Concat(new[] { "First", "Middle", "Last" }.Select(Line => "        " + Line + " Line [Image File]\n          Glow [Image File]\n" + Marker));
+            return string.Concat(new[] { "First", "Middle", "Last" }.Select(Line => "        " + Line + " Line [Image File]\n          Glow" + Glow_Sprite + "\n" + Marker));
         }
 
         /// <summary>
@@ -163,7 +168,7 @@ namespace Tests
             {
                 Session.Execute("tap " + Components + "Component-1/Lead[0]", "tap " + Components + "Component-1/Lead[1]", "tap " + Components + "Component-2/Lead[1]", "tap " + Components + "Component-1/Lead[0]");
                 string Screen = Session.Execute("tap " + Wires + "Wire-1/Middle Line", "tap " + Wire_Bar + "Delete Button", "frames 1", "show");
-                Assert.Contains("    Wires Holder\n      Wire-2\n" + Unselected_Wire + "      Wire-3\n" + Unselected_Wire + "  Editable Circuit Bar\n", Screen);
+                Assert.Contains("    Wires Holder\n      Wire-2\n" + Glowing_Wire + "      Wire-3\n" + Glowing_Wire + "  Editable Circuit Bar\n", Screen);
                 Assert.Equal("Wire-2|HVH Wire Wire-3|HVH Wire ; Wire-2|2|Component-1|1|Component-1 Wire-3|1|Component-1|2|Component-2 ; HVH Wire|2 VHV Wire|0 ; Wire-2|0.8392157|0.007843138|0.007843138 Wire-3|0.8392157|0.007843138|0.007843138 ; Wire-2|-50 Wire-3|87.5 ; 1", Rows(Session));
                 Session.Execute("double-tap " + Components + "Component-2", "frames 5", "tap Grand Holder/Component wout Unusual Properties Bar/Delete Button", "frames 1");
                 Assert.Contains("    Wires Holder\n      Wire-2\n" + Unselected_Wire + "  Editable Circuit Bar\n", Session.Execute("show"));
@@ -205,7 +210,7 @@ namespace Tests
                 Assert.Equal("Wire-1|HVH Wire Wire-3|VHV Wire ; Wire-1|1|Component-2|3|Component-1 Wire-3|2|Component-2|1|Component-1 ; HVH Wire|1 VHV Wire|1 ; Wire-1|1|0.8|0 Wire-3|0.8392157|0.007843138|0.007843138 ; Wire-1|97.5 Wire-3|60 ; 2", Saved_Rows);
                 string Screen = Session.Execute("tap " + Bar + "Back Button", "tap Grand Holder/Main Menu/Browse Circuit Button",
                     "tap Grand Holder/Circuits List/Items Container/Item[0]/Menu Button", "tap Grand Holder/Circuits List Item Menu/Edit", "frames 1", "show");
-                Assert.Contains("    Wires Holder\n      Wire-1\n" + Unselected_Wire + "      Wire-3\n" + Unselected_Wire + "  Editable Circuit Bar\n", Screen);
+                Assert.Contains("    Wires Holder\n      Wire-1\n" + Unselected_Wire + "      Wire-3\n" + Glowing_Wire + "  Editable Circuit Bar\n", Screen);
                 Assert.Equal(Saved_Lines, Lines("Wire-1") + "\n" + Lines("Wire-3"));
                 Assert.Equal(Saved_Rows, Rows(Session));
             }
