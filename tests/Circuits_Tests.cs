@@ -22,8 +22,8 @@ namespace Tests
         /// </summary>
         internal static void Create_Circuit(Program_Session Session, string Name)
         {
-            Session.Execute("tap Grand Holder/Main Menu/New Circuit Button", "type " + Name_Form + "Input Field " + Name, "tap " + Name_Form + "OK Button",
-                "tap Grand Holder/Help Center/Introduction/Close Button Holder/Close Button", "tap Grand Holder/Editable Circuit Bar/Back Button");
+            Session.Open_New_Circuit(Name);
+            Session.Execute("tap Grand Holder/Editable Circuit Bar/Back Button");
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace Tests
                 Program_Session.Query(Path.Combine(Session.Circuits_Files_Folder_Path, "Sample Circuit Database.db"), "Update Circuit_Position_Table Set Position_X_Column = 40, Position_Y_Column = -20, Position_Z_Column = 300");
                 Session.Execute("tap Grand Holder/Main Menu/Browse Circuit Button");
                 Assert.StartsWith("Main Camera\nGrand Holder\n  Editor Event Area\n  Sample Circuit\n    Components Holder\n    Wires Holder\n  Editable Circuit Bar\n    Back Button\n", Choose(Session, "Sample Circuit", "Edit"));
-                UnityEngine.Vector3 Position = UnityEngine.Stand_In.Runtime.Root_Objects_List.Find(Root => Root.name == "Grand Holder").transform.GetChild(1).position;
+                UnityEngine.Vector3 Position = Program_Session.Circuit.position;
                 Assert.Equal((40f, -20f, 300f), (Position.x, Position.y, Position.z));
                 Assert.Equal(Menu_Screen, Session.Execute("tap Grand Holder/Editable Circuit Bar/Back Button", "show"));
             }

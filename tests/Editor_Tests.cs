@@ -4,7 +4,6 @@
 using System.IO;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Stand_In;
 using Xunit;
 
 namespace Tests
@@ -41,8 +40,7 @@ namespace Tests
         {
             Program_Session Session = new Program_Session();
             Session.Start();
-            Session.Execute("tap Grand Holder/Main Menu/New Circuit Button", "type Grand Holder/New Circuit Name Form/Body/Input Field A",
-                "tap Grand Holder/New Circuit Name Form/Body/OK Button", "tap Grand Holder/Help Center/Introduction/Close Button Holder/Close Button");
+            Session.Open_New_Circuit("A");
             return Session;
         }
 
@@ -66,7 +64,7 @@ namespace Tests
 
         private static Transform Find(string Name)
         {
-            Transform Circuit = Runtime.Root_Objects_List.Find(Root => Root.name == "Grand Holder").transform.GetChild(1);
+            Transform Circuit = Program_Session.Circuit;
             return Name == null ? Circuit : Enumerable.Range(0, Circuit.GetChild(0).childCount).Select(Circuit.GetChild(0).GetChild).First(Each_Child => Each_Child.name == Name);
         }
 

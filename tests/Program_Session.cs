@@ -63,11 +63,37 @@ namespace Tests
         }
 
         /// <summary>
+        /// Makes a circuit through the main menu's New Circuit form, which opens it in the editor,
+        /// and closes the help centre that comes over it.
+        /// </summary>
+        internal void Open_New_Circuit(string Name)
+        {
+            Execute("tap Grand Holder/Main Menu/New Circuit Button", "type Grand Holder/New Circuit Name Form/Body/Input Field " + Name,
+                "tap Grand Holder/New Circuit Name Form/Body/OK Button", "tap Grand Holder/Help Center/Introduction/Close Button Holder/Close Button");
+        }
+
+        /// <summary>
+        /// The canvas that holds every screen.
+        /// </summary>
+        internal static GameObject Grand_Holder
+        {
+            get { return Runtime.Root_Objects_List.Find(Root_Object => Root_Object.name == "Grand Holder"); }
+        }
+
+        /// <summary>
+        /// The open circuit: the Grand Holder's child 1 in the editor and the viewer.
+        /// </summary>
+        internal static Transform Circuit
+        {
+            get { return Grand_Holder.transform.GetChild(1); }
+        }
+
+        /// <summary>
         /// Whether the ad SDK's banner view, which the program asks for on Android, is shown.
         /// </summary>
         internal static bool Banner_Is_Shown()
         {
-            Manager Ads_Manager = Runtime.Root_Objects_List.Find(Root_Object => Root_Object.name == "Grand Holder").GetComponent<Manager>();
+            Manager Ads_Manager = Grand_Holder.GetComponent<Manager>();
             AndroidJavaObject Banner_View = (AndroidJavaObject)typeof(Master_Client).GetField("Slave_Client_Reference", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Ads_Manager.Banner_Master_Client_Ref);
             return (bool)Banner_View.Java_Object_Reference.Fields_Dictionary["shown"];
         }

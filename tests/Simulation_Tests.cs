@@ -173,7 +173,7 @@ namespace Tests
                 string Database_Path = Write_Circuit(Session, new[] { "A:Switch", "B:Switch", "G:And Logic Gate", "L:Bulb" }, "A.1 G.1", "B.1 G.2", "G.3 L.1");
                 byte[] Database_Bytes = File.ReadAllBytes(Database_Path);
                 string Viewer_Screen = Open(Session, "View");
-                UnityEngine.Transform Circuit = UnityEngine.Stand_In.Runtime.Root_Objects_List.Find(Root => Root.name == "Grand Holder").transform.GetChild(1);
+                UnityEngine.Transform Circuit = Program_Session.Circuit;
                 UnityEngine.Vector3 Gate_Position = Circuit.GetChild(0).GetChild(2).localPosition, Circuit_Position = Circuit.position;
                 // A drag, a double tap and a lead's tap on the gate move, select and mark nothing.
                 Assert.Equal(Viewer_Screen, Session.Execute("drag " + Components + "G 100 50", "double-tap " + Components + "G", "tap " + Components + "G/Lead", "frames 3", "show"));

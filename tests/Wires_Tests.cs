@@ -3,7 +3,6 @@
 using System.IO;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Stand_In;
 using UnityEngine.UI;
 using Xunit;
 
@@ -34,9 +33,8 @@ namespace Tests
         {
             Program_Session Session = new Program_Session();
             Session.Start();
-            Session.Execute("tap Grand Holder/Main Menu/New Circuit Button", "type Grand Holder/New Circuit Name Form/Body/Input Field A",
-                "tap Grand Holder/New Circuit Name Form/Body/OK Button", "tap Grand Holder/Help Center/Introduction/Close Button Holder/Close Button",
-                "tap " + Bar + "Plus Button", "drag Grand Holder/Components List/List/Displayer/Logic Gates Item/And Gate Button 0 -900", "tap " + Bar + "Plus Button",
+            Session.Open_New_Circuit("A");
+            Session.Execute("tap " + Bar + "Plus Button", "drag Grand Holder/Components List/List/Displayer/Logic Gates Item/And Gate Button 0 -900", "tap " + Bar + "Plus Button",
                 "tap " + Bar + "Plus Button", "drag Grand Holder/Components List/List/Displayer/Logic Gates Item/Not Gate Button 300 -600", "tap " + Bar + "Plus Button");
             if (With_Wire)
             {
@@ -73,7 +71,7 @@ namespace Tests
         /// </summary>
         private static string Lines(string Wire)
         {
-            Transform Wire_Transform = Runtime.Root_Objects_List.Find(Root => Root.name == "Grand Holder").transform.GetChild(1).GetChild(1).FindChild(Wire);
+            Transform Wire_Transform = Program_Session.Circuit.GetChild(1).FindChild(Wire);
             return string.Join(" ", Enumerable.Range(0, 3).Select(Index => (RectTransform)Wire_Transform.GetChild(Index)).Select(Line =>
                 string.Format("{0:F1},{1:F1} {2:F1}x{3:F1} {4} {5} {6}", Line.position.x, Line.position.y, Line.sizeDelta.x, Line.sizeDelta.y,
                 Color_Text(Line), Color_Text(Line.GetChild(0)), Line.GetChild(0).localScale.x)));
