@@ -136,6 +136,7 @@ namespace Tests
                 Session.Execute("tap Grand Holder/Main Menu/Browse Circuit Button");
                 Assert.Equal("Main Camera\nGrand Holder\n  Viewer Event Area\n  Sample Circuit\n    Components Holder\n    Wires Holder\n  Not Editable Circuit Bar\n    Back Button\n    Text Holder\n    Lessons Center Button\n    Help Center Button\n    Info Button\n",
                     Choose(Session, "Sample Circuit", "View"));
+                Assert.Equal(100f, Program_Session.Circuit.position.z);
                 Assert.Equal(Menu_Screen, Session.Execute("tap Grand Holder/Not Editable Circuit Bar/Back Button", "show"));
             }
         }

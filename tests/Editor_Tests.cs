@@ -175,6 +175,7 @@ namespace Tests
         {
             using (Program_Session Session = Open_Editor())
             {
+                Assert.Equal(100f, Find(null).position.z);
                 Session.Execute("drag Grand Holder/Editor Event Area 200 100", "pinch Grand Holder/Editor Event Area 3000");
                 Assert.Equal((200f, 100f, 100f), (Find(null).position.x, Find(null).position.y, Find(null).position.z));
                 Session.Execute("pinch Grand Holder/Editor Event Area -300", "tap " + Bar + "Update Record Button");

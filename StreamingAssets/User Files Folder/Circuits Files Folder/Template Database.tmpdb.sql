@@ -25,4 +25,4 @@ CREATE TABLE Wires_Middle_Lines_Loc_Pos_Coms_Table (Wire_Name_Column TEXT NOT NU
 CREATE TABLE Wires_Names_Gnertor_Mtrials_Table (Header_Value_Column TEXT NOT NULL, Separator_Column TEXT NOT NULL, Number_Column INTEGER NOT NULL, Number_Max_Column INTEGER NOT NULL);
 INSERT INTO Wires_Names_Gnertor_Mtrials_Table VALUES ('Wire', '-', 1, 999);
 CREATE TABLE Circuit_Position_Table (Position_X_Column TEXT NOT NULL, Position_Y_Column TEXT NOT NULL, Position_Z_Column TEXT NOT NULL);
-INSERT INTO Circuit_Position_Table VALUES ('0', '0', '0');
+INSERT INTO Circuit_Position_Table VALUES ('0', '0', '100');
