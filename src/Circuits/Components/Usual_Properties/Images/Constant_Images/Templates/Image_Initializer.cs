@@ -25,6 +25,7 @@ namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Images.Constan
             // again.
             if (Sprite_Ref == null)
             {
+                Sprites_Dictionary_Ref.Remove(Component_Reference.tag);
                 Sprite_Creator Sprite_Creator_Instance = new Sprite_Creator();
                 Sprite_Ref = Sprite_Creator_Instance.Create(Component_Reference.tag, Sprites_Dictionary_Ref);
             }
