@@ -29,7 +29,7 @@ namespace Assets.GameObjects.Circuits.Components.Usual_Properties.Rotations_Z.Te
                     Vector3 New_Z_Rotation = Outdated_Component_Transform.eulerAngles;
                     string Update_Query =
                         $"Update Components_Rotations_Z_Table " +
-                        $"Set Z_Column = {New_Z_Rotation.z} " +
+                        $"Set Z_Column = '{New_Z_Rotation.z}' " +
                         $"Where Component_Name_Column = " +
                         $"'{Outdated_Component_Reference.name.Replace("'", "''")}';";
                     Connection_Reference.Execute_Query(ref Update_Query);
