@@ -20,9 +20,9 @@ namespace Assets.GameObjects.Circuits.Tools
             byte Nine_ASCII_Code = 57;
             for (int Character = 0; Character < String_Reference.Length; Character++)
             {
-                // Convert.ToByte throws OverflowException for any character above 255 instead of
-                // reporting a non-digit.
-                byte Character_Converted = Convert.ToByte(String_Reference[Character]);
+                // Convert.ToInt32 keeps the full character code, so any character above 255 is
+                // reported as a non-digit.
+                int Character_Converted = Convert.ToInt32(String_Reference[Character]);
                 if (Character_Converted < Zero_ASCII_Code || Character_Converted > Nine_ASCII_Code)
                 {
                     return true;
