@@ -23,7 +23,7 @@ namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Transfor
                 if (Has_Outdated_Local_Component_Var)
                 {
                     float M_Line_Local_Component = M_Line_Interface_Instance.Get_Outdated_Local_Component();
-                    string Query = "Update Wires_Middle_Lines_Loc_Pos_Coms_Table Set Component_Column = " + M_Line_Local_Component + " Where Wire_Name_Column = '" + (Current_Wire.name ?? "").Replace("'", "''") + "';";
+                    string Query = "Update Wires_Middle_Lines_Loc_Pos_Coms_Table Set Component_Column = '" + M_Line_Local_Component + "' Where Wire_Name_Column = '" + (Current_Wire.name ?? "").Replace("'", "''") + "';";
                     Connection_Reference.Execute_Query(ref Query);
                     // The flag is cleared only after the update runs, so an exception in the query
                     // leaves it set for the next pass.
