@@ -79,7 +79,7 @@ namespace Assets.GameObjects.Google_Mobile_Ads_API.Ads.Android_Ads.Requests.Java
         {
             if (User_CSharp_BirthDate != null)
             {
-                AndroidJavaObject Java_Birthdate = new AndroidJavaObject("java.util.Date", User_CSharp_BirthDate.Value.Year, User_CSharp_BirthDate.Value.Month, User_CSharp_BirthDate.Value.Day);
+                AndroidJavaObject Java_Birthdate = new AndroidJavaObject("java.util.Date", User_CSharp_BirthDate.Value.Year - 1900, User_CSharp_BirthDate.Value.Month - 1, User_CSharp_BirthDate.Value.Day);
 
                 Call<AndroidJavaObject>("setBirthday", Java_Birthdate);
             }
