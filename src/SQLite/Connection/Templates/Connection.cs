@@ -187,8 +187,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				Prepared_Statement_Reference
 		)
 		{
-			// The passed length is the UTF-16 character count, which matches the byte count only
-			// for ASCII queries.
+			// A negative length lets the native side read the query up to its terminator.
 			int Statement_Preparation_Result =
 
 			External_Methods_Container
@@ -199,7 +198,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 				Query_Reference,
 
-				Query_Reference.Length,
+				-1,
 
 				out Prepared_Statement_Reference,
 
@@ -334,19 +333,26 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				out IntPtr Prepared_Statement_Reference
 			);
 
-			Find_Return_Table
+			Table Return_Table_Reference;
 
-			(
-				out Table Return_Table_Reference, 
+			try
+			{
+				Find_Return_Table
 
-				Prepared_Statement_Reference
-			);
+				(
+					out Return_Table_Reference, 
 
-			Finalize_Statement 
+					Prepared_Statement_Reference
+				);
+			}
+			finally
+			{
+				Finalize_Statement 
 
-			(
-				Prepared_Statement_Reference
-			);
+				(
+					Prepared_Statement_Reference
+				);
+			}
 
 			return Return_Table_Reference;
 		}
@@ -966,11 +972,10 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				new char [] { ';' }
 			);
 			
-			// The byte counter wraps past 255, so a script with more than 255 pieces loops
-			// forever.
+			// Each piece produced by the split is visited once.
 			for 
 			(
-				byte Each_Query_Iterator = 0; 
+				int Each_Query_Iterator = 0; 
 				
 				Each_Query_Iterator < Each_Query.Length;
 				
@@ -981,8 +986,12 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				
 				Each_Query [ Each_Query_Iterator ];
 
-				// A trailing semicolon leaves an empty last piece, which is also sent to
-				// Execute_Query.
+				// Empty or whitespace-only pieces, such as after a trailing semicolon, are skipped.
+				if (string.IsNullOrWhiteSpace (Each_Query_Reference))
+				{
+					continue;
+				}
+
 				Execute_Query (
 
 					ref Each_Query_Reference
