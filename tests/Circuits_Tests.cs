@@ -98,6 +98,7 @@ namespace Tests
                 Session.Execute("tap Grand Holder/Main Menu/Browse Circuit Button");
                 Assert.Equal("Half Adder", Names(Session.Execute("type " + Search_Field + " ADD", "show")));
                 Assert.Contains("No Items Text Holder", Session.Execute("type " + Search_Field + " xyz", "show"));
+                Assert.Contains("No Items Text Holder", Session.Execute("type " + Search_Field + " äöü", "show"));
                 Assert.Equal("Counter,Half Adder,Sample Circuit", Names(Session.Execute("type " + Search_Field, "show")));
             }
         }
