@@ -1,5 +1,6 @@
 // Wires in the circuit editor: creating one between two leads, selecting, recolouring, changing the
 // type, deleting, dragging the middle line, following moved components, saving and reopening.
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -27,12 +28,16 @@ namespace Tests
         /// <summary>
         /// Makes the new circuit "A" with an And gate (Component-1) and a Not gate (Component-2)
         /// and, unless told not to, the wire Wire-1 from the And gate's last lead to the Not gate's
-        /// first.
+        /// first; in the given culture, if any, from the start on.
         /// </summary>
-        private static Program_Session Open_Editor(bool With_Wire = true)
+        private static Program_Session Open_Editor(bool With_Wire = true, string Culture_Name = null)
         {
             Program_Session Session = new Program_Session();
             Session.Start();
+            if (Culture_Name != null)
+            {
+                CultureInfo.CurrentCulture = new CultureInfo(Culture_Name);
+            }
             Session.Open_New_Circuit("A");
             Session.Execute("tap " + Bar + "Plus Button", "drag Grand Holder/Components List/List/Displayer/Logic Gates Item/And Gate Button 0 -900", "tap " + Bar + "Plus Button",
                 "tap " + Bar + "Plus Button", "drag Grand Holder/Components List/List/Displayer/Logic Gates Item/Not Gate Button 300 -600", "tap " + Bar + "Plus Button");
@@ -190,6 +195,20 @@ namespace Tests
                 Assert.Equal("256.2,140.0 155.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1 187.5,-17.5 18.0x333.0 0.84,0.01,0.01 0.84,0.01,0.01 1 93.8,-175.0 205.5x18.0 0.84,0.01,0.01 0.84,0.01,0.01 1", Lines("Wire-1"));
                 Session.Execute("tap Grand Holder/Component wout Unusual Properties Bar/Back Button", "tap " + Bar + "Update Record Button");
                 Assert.Contains("Wire-1|187.5 ;", Rows(Session));
+            }
+        }
+
+        [Fact]
+        public void A_Middle_Line_Offset_Is_Saved_And_Reopened_Where_The_Decimal_Separator_Is_A_Comma()
+        {
+            using (Program_Session Session = Open_Editor(true, "de-DE"))
+            {
+                Session.Execute("drag " + Wires + "Wire-1/Middle Line 50 30", "tap " + Bar + "Update Record Button");
+                Assert.Contains("Wire-1|187,5 ;", Rows(Session));
+                string Saved_Lines = Lines("Wire-1");
+                Session.Execute("tap " + Bar + "Back Button", "tap Grand Holder/Main Menu/Browse Circuit Button",
+                    "tap Grand Holder/Circuits List/Items Container/Item[0]/Menu Button", "tap Grand Holder/Circuits List Item Menu/Edit", "frames 1");
+                Assert.Equal(Saved_Lines, Lines("Wire-1"));
             }
         }
 
