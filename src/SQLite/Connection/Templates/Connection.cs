@@ -774,27 +774,32 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			Row Return_Row_Reference;
 
-			if (Evaluation_Result == 100)
+			try
 			{
-				Initialize_and_Populate_new_Row
+				if (Evaluation_Result == 100)
+				{
+					Initialize_and_Populate_new_Row
+
+					(
+						out Return_Row_Reference,
+
+						Prepared_Statement_Reference
+					);
+				}
+
+				else
+				{
+					Return_Row_Reference = null;
+				}
+			}
+			finally
+			{
+				Finalize_Statement
 
 				(
-					out Return_Row_Reference,
-
 					Prepared_Statement_Reference
 				);
 			}
-
-			else
-			{
-				Return_Row_Reference = null;
-			}
-
-			Finalize_Statement
-
-			(
-				Prepared_Statement_Reference
-			);
 
 			return Return_Row_Reference;
 		}
@@ -919,42 +924,47 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			object Return_Column_Reference;
 
-			if (Evaluation_Result == 100)
-			{	
-				int Column_Index = 0;
+			try
+			{
+				if (Evaluation_Result == 100)
+				{	
+					int Column_Index = 0;
 					
-				int Column_Type =
+					int Column_Type =
 
-				External_Methods_Container
+					External_Methods_Container
 
-				.Get_Column_Type 
-				(
-					Prepared_Statement_Reference, Column_Index
-				);
+					.Get_Column_Type 
+					(
+						Prepared_Statement_Reference, Column_Index
+					);
 
-				Find_Not_Null_Column
+					Find_Not_Null_Column
 				
-				(
-					out Return_Column_Reference,
+					(
+						out Return_Column_Reference,
 
-					ref Column_Type,
+						ref Column_Type,
 					
-					ref Column_Index,
+						ref Column_Index,
 
+						Prepared_Statement_Reference
+					);
+				}
+
+				else
+				{
+					Return_Column_Reference = null;
+				}
+			}
+			finally
+			{
+				Finalize_Statement 
+			
+				(
 					Prepared_Statement_Reference
 				);
 			}
-
-			else
-			{
-				Return_Column_Reference = null;
-			}
-
-			Finalize_Statement 
-			
-			(
-				Prepared_Statement_Reference
-			);
 
 			return Return_Column_Reference;
 		}
