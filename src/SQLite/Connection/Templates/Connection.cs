@@ -187,8 +187,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				Prepared_Statement_Reference
 		)
 		{
-			// The passed length is the UTF-16 character count, which matches the byte count only
-			// for ASCII queries.
+			// A negative length lets the native side read the query up to its terminator.
 			int Statement_Preparation_Result =
 
 			External_Methods_Container
@@ -199,7 +198,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 				Query_Reference,
 
-				Query_Reference.Length,
+				-1,
 
 				out Prepared_Statement_Reference,
 
@@ -334,19 +333,26 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				out IntPtr Prepared_Statement_Reference
 			);
 
-			Find_Return_Table
+			Table Return_Table_Reference;
 
-			(
-				out Table Return_Table_Reference, 
+			try
+			{
+				Find_Return_Table
 
-				Prepared_Statement_Reference
-			);
+				(
+					out Return_Table_Reference, 
 
-			Finalize_Statement 
+					Prepared_Statement_Reference
+				);
+			}
+			finally
+			{
+				Finalize_Statement 
 
-			(
-				Prepared_Statement_Reference
-			);
+				(
+					Prepared_Statement_Reference
+				);
+			}
 
 			return Return_Table_Reference;
 		}
@@ -768,27 +774,32 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			Row Return_Row_Reference;
 
-			if (Evaluation_Result == 100)
+			try
 			{
-				Initialize_and_Populate_new_Row
+				if (Evaluation_Result == 100)
+				{
+					Initialize_and_Populate_new_Row
+
+					(
+						out Return_Row_Reference,
+
+						Prepared_Statement_Reference
+					);
+				}
+
+				else
+				{
+					Return_Row_Reference = null;
+				}
+			}
+			finally
+			{
+				Finalize_Statement
 
 				(
-					out Return_Row_Reference,
-
 					Prepared_Statement_Reference
 				);
 			}
-
-			else
-			{
-				Return_Row_Reference = null;
-			}
-
-			Finalize_Statement
-
-			(
-				Prepared_Statement_Reference
-			);
 
 			return Return_Row_Reference;
 		}
@@ -913,42 +924,47 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			object Return_Column_Reference;
 
-			if (Evaluation_Result == 100)
-			{	
-				int Column_Index = 0;
+			try
+			{
+				if (Evaluation_Result == 100)
+				{	
+					int Column_Index = 0;
 					
-				int Column_Type =
+					int Column_Type =
 
-				External_Methods_Container
+					External_Methods_Container
 
-				.Get_Column_Type 
-				(
-					Prepared_Statement_Reference, Column_Index
-				);
+					.Get_Column_Type 
+					(
+						Prepared_Statement_Reference, Column_Index
+					);
 
-				Find_Not_Null_Column
+					Find_Not_Null_Column
 				
-				(
-					out Return_Column_Reference,
+					(
+						out Return_Column_Reference,
 
-					ref Column_Type,
+						ref Column_Type,
 					
-					ref Column_Index,
+						ref Column_Index,
 
+						Prepared_Statement_Reference
+					);
+				}
+
+				else
+				{
+					Return_Column_Reference = null;
+				}
+			}
+			finally
+			{
+				Finalize_Statement 
+			
+				(
 					Prepared_Statement_Reference
 				);
 			}
-
-			else
-			{
-				Return_Column_Reference = null;
-			}
-
-			Finalize_Statement 
-			
-			(
-				Prepared_Statement_Reference
-			);
 
 			return Return_Column_Reference;
 		}
@@ -966,11 +982,10 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				new char [] { ';' }
 			);
 			
-			// The byte counter wraps past 255, so a script with more than 255 pieces loops
-			// forever.
+			// Each piece produced by the split is visited once.
 			for 
 			(
-				byte Each_Query_Iterator = 0; 
+				int Each_Query_Iterator = 0; 
 				
 				Each_Query_Iterator < Each_Query.Length;
 				
@@ -981,8 +996,12 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				
 				Each_Query [ Each_Query_Iterator ];
 
-				// A trailing semicolon leaves an empty last piece, which is also sent to
-				// Execute_Query.
+				// Empty or whitespace-only pieces, such as after a trailing semicolon, are skipped.
+				if (string.IsNullOrWhiteSpace (Each_Query_Reference))
+				{
+					continue;
+				}
+
 				Execute_Query (
 
 					ref Each_Query_Reference
