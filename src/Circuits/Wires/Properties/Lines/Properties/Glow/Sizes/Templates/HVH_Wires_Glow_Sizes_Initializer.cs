@@ -14,24 +14,24 @@ namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Glow.Siz
                 in HVH_Wires_Array_Reference)
             {
                 Transform
-                    Central_Relocater_Transform
-                    = HVH_Wire_Reference.transform.GetChild(0);
-                RectTransform
-                    Central_Glow_RectTransform
-                    = (RectTransform)(Central_Relocater_Transform.GetChild(0));
-                // Vertical segment: 6 units beyond each side, 11 beyond each end.
-                Central_Glow_RectTransform.offsetMin = new Vector2(-6, -11);
-                Central_Glow_RectTransform.offsetMax = new Vector2(6, 11);
-
-                Transform
                     Left_Relocater_Transform
-                    = HVH_Wire_Reference.transform.GetChild(1);
+                    = HVH_Wire_Reference.transform.GetChild(0);
                 RectTransform
                     Left_Glow_RectTransform
                     = (RectTransform)(Left_Relocater_Transform.GetChild(0));
-                // Horizontal segment: the axes are swapped relative to the vertical ones.
-                Left_Glow_RectTransform.offsetMin = new Vector2(-11, -6);
-                Left_Glow_RectTransform.offsetMax = new Vector2(11, 6);
+                // Horizontal segment: 6 units beyond each end, 11 beyond each side.
+                Left_Glow_RectTransform.offsetMin = new Vector2(-6, -11);
+                Left_Glow_RectTransform.offsetMax = new Vector2(6, 11);
+
+                Transform
+                    Central_Relocater_Transform
+                    = HVH_Wire_Reference.transform.GetChild(1);
+                RectTransform
+                    Central_Glow_RectTransform
+                    = (RectTransform)(Central_Relocater_Transform.GetChild(0));
+                // Vertical segment: the axes are swapped relative to the horizontal ones.
+                Central_Glow_RectTransform.offsetMin = new Vector2(-11, -6);
+                Central_Glow_RectTransform.offsetMax = new Vector2(11, 6);
 
                 Transform
                     Right_Relocater_Transform

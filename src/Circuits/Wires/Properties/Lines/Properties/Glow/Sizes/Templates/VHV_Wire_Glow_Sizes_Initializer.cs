@@ -5,7 +5,7 @@ namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Glow.Siz
     internal class VHV_Wire_Glow_Sizes_Initializer
     {
         /// <summary>
-        /// VHV order: index 0 and 2 are horizontal segments, index 1 is the vertical centre; the
+        /// VHV order: index 0 and 2 are vertical segments, index 1 is the horizontal centre; the
         /// offsets follow that orientation.
         /// </summary>
         internal void Initialize(GameObject Editable_VHV_Wire_Reference)
@@ -16,7 +16,7 @@ namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Glow.Siz
             RectTransform
                 Left_Glow_RectTransform
                 = (RectTransform)(Left_Relocater_Transform.GetChild(0));
-            // Horizontal segment: 11 units beyond each end along x, 6 beyond each side along y.
+            // Vertical segment: 11 units beyond each side along x, 6 beyond each end along y.
             Left_Glow_RectTransform.offsetMin = new Vector2(-11, -6);
             Left_Glow_RectTransform.offsetMax = new Vector2(11, 6);
 
@@ -26,7 +26,7 @@ namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Glow.Siz
             RectTransform
                 Central_Glow_RectTransform
                 = (RectTransform)(Central_Relocater_Transform.GetChild(0));
-            // Vertical centre: 6 units on x and 11 on y, the mirror of the horizontal case.
+            // Horizontal centre: 6 units on x and 11 on y, the mirror of the vertical case.
             Central_Glow_RectTransform.offsetMin = new Vector2(-6, -11);
             Central_Glow_RectTransform.offsetMax = new Vector2(6, 11);
 

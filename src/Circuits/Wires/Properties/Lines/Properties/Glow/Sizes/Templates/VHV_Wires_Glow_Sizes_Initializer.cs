@@ -19,7 +19,7 @@ namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Glow.Siz
                 RectTransform
                     Left_Glow_RectTransform
                     = (RectTransform)(Left_Relocater_Transform.GetChild(0));
-                // Horizontal end segments get 11 units along x and 6 along y.
+                // Vertical end segments get 11 units along x and 6 along y.
                 Left_Glow_RectTransform.offsetMin = new Vector2(-11, -6);
                 Left_Glow_RectTransform.offsetMax = new Vector2(11, 6);
 
@@ -29,7 +29,7 @@ namespace Assets.GameObjects.Circuits.Wires.Properties.Lines.Properties.Glow.Siz
                 RectTransform
                     Central_Glow_RectTransform
                     = (RectTransform)(Central_Relocater_Transform.GetChild(0));
-                // Vertical centre segment gets 6 units along x and 11 along y.
+                // Horizontal centre segment gets 6 units along x and 11 along y.
                 Central_Glow_RectTransform.offsetMin = new Vector2(-6, -11);
                 Central_Glow_RectTransform.offsetMax = new Vector2(6, 11);
 
