@@ -27,7 +27,7 @@ namespace Assets.GameObjects.Help_Center.Properties.Introductions
         void FixedUpdate()
         {
             //Get Color
-            Color New_Color = ((Graphic) Image_Reference).color;
+            Color New_Color = Image_Reference.color;
 
 
             //Compare if max alpha achieved
@@ -47,7 +47,7 @@ namespace Assets.GameObjects.Help_Center.Properties.Introductions
 
                 New_Color.a += Alpha_Increment_Amount;
 
-            ((Graphic) Image_Reference).color = New_Color;
+            Image_Reference.color = New_Color;
         }
     }
 }

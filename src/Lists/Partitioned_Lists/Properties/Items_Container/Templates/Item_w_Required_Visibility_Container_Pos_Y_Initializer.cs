@@ -14,7 +14,7 @@ namespace Assets.GameObjects.Lists.Partitioned_Lists.Properties.Items_Container.
             int Item_w_Req_Visib_Height_In_Items_Count = 1;
             // Counts the required item itself as one item height, e.g. 3 successors and height 100
             // at scale 1 give 400.
-            float Successors_Height = ((float) (Item_w_Req_Visib_Successor_Items_Count + Item_w_Req_Visib_Height_In_Items_Count)) * Items_Height * Items_Container_Transform_Ref.lossyScale.y;
+            float Successors_Height = (Item_w_Req_Visib_Successor_Items_Count + Item_w_Req_Visib_Height_In_Items_Count) * Items_Height * Items_Container_Transform_Ref.lossyScale.y;
             float Items_Container_Bottom_Side_Pos_Y = Partitioned_List_Transform.position.y - Successors_Height;
             // When the successors would run past the bottom border, the container is raised by the
             // shortfall so the last item rests on the border.

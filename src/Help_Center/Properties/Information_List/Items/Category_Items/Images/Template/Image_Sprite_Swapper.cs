@@ -35,14 +35,14 @@ namespace Assets.GameObjects.Help_Center.Properties.Information_List.Items.Categ
 
                 // The sprites are loaded by Resources path, so renaming or moving the files breaks
                 // the swap.
-                PMI_Reference.sprite = ((Sprite) Resources.Load<Sprite>(Minus_Image_Sprite_Resource_Path));
+                PMI_Reference.sprite = Resources.Load<Sprite>(Minus_Image_Sprite_Resource_Path);
             }
             else
             {
                 //Update it with the plus image
                 string Plus_Image_Sprite_Resource_Path = "Help Center/Information List/Items/Information Category Items/Plus Image File";
 
-                PMI_Reference.sprite = ((Sprite) Resources.Load<Sprite>(Plus_Image_Sprite_Resource_Path));
+                PMI_Reference.sprite = Resources.Load<Sprite>(Plus_Image_Sprite_Resource_Path);
             }
         }
     }
