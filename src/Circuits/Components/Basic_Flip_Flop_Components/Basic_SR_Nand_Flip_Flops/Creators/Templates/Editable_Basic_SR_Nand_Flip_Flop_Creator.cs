@@ -67,14 +67,14 @@ namespace Assets.GameObjects.Circuits.Components.Basic_Flip_Flop_Components.Basi
             Editable_Component_Leads_Creator_Instance.Create(Basic_SR_Nand_Flip_Flop);
 
             //Own script of the created basic SR nand flip flop component
-            Slctd_Cmpnnt_wout_Unsual_Prprts_Intlzr selected_component_without_unusual_properties_initializer = Basic_SR_Nand_Flip_Flop.AddComponent<Slctd_Cmpnnt_wout_Unsual_Prprts_Intlzr>();
-            Selected_Component_Finalizer selected_component_finalizer_script_of_created_basic_SR_nand_flip_flop = Basic_SR_Nand_Flip_Flop.AddComponent<Selected_Component_Finalizer>();
-            Position_X_and_Y_Value_Modifier Position_modifier_starter_script = Basic_SR_Nand_Flip_Flop.AddComponent<Position_X_and_Y_Value_Modifier>();
-            Position_X_and_Y_Markers_Modifier Marker_Modifier_Starter = Basic_SR_Nand_Flip_Flop.AddComponent<Position_X_and_Y_Markers_Modifier>();
-            Rotation_Z_Marker_Holder Rotation_Z_Marker_Holder_Script_Instance = Basic_SR_Nand_Flip_Flop.AddComponent<Rotation_Z_Marker_Holder>();
-            Basic_SR_Nand_Flip_Flop_Main_Script Basic_SR_Nand_Flip_Flop_Main_Script_Instance = Basic_SR_Nand_Flip_Flop.AddComponent<Basic_SR_Nand_Flip_Flop_Main_Script>();
-            Flip_Flop_Own_Input_Replacer Own_Input_Replacer_Instance = Basic_SR_Nand_Flip_Flop.AddComponent<Flip_Flop_Own_Input_Replacer>();
-            Outdated_Component_Record_Modifier Modifier_Instance = Basic_SR_Nand_Flip_Flop.AddComponent<Outdated_Component_Record_Modifier>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Slctd_Cmpnnt_wout_Unsual_Prprts_Intlzr>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Selected_Component_Finalizer>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Position_X_and_Y_Value_Modifier>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Position_X_and_Y_Markers_Modifier>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Rotation_Z_Marker_Holder>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Basic_SR_Nand_Flip_Flop_Main_Script>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Flip_Flop_Own_Input_Replacer>();
+            Basic_SR_Nand_Flip_Flop.AddComponent<Outdated_Component_Record_Modifier>();
 
             // The image is set only after every script has been added.
             Image_Initializer_Instance.Initialize(Basic_SR_Nand_Flip_Flop);
