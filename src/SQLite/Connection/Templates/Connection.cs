@@ -60,7 +60,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				Database_Path_Reference, out Database_Reference
 			);
 
-			if (Open_Operation_Result_Reference != 0)
+			if (Open_Operation_Result_Reference != Operation_Results_Enumerator.SQLITE_OK)
 			{
 				throw new Exception (
 
@@ -92,7 +92,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			// Only the busy code (5) throws; other nonzero results still fall through and clear
 			// the handle.
-			if (Close_Operation_Result_Reference == 5)
+			if (Close_Operation_Result_Reference == Operation_Results_Enumerator.SQLITE_BUSY)
 			{
 				throw new Exception (
 
@@ -205,7 +205,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				IntPtr.Zero
 			);
 
-			if (Statement_Preparation_Result != 0)
+			if (Statement_Preparation_Result != Operation_Results_Enumerator.SQLITE_OK)
 			{
 				IntPtr Error_Message_Pointer =
 
@@ -246,7 +246,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				Prepared_Statement_Reference
 			);
 
-			if (Statement_Finalization_Result != 0)
+			if (Statement_Finalization_Result != Operation_Results_Enumerator.SQLITE_OK)
 			{
 				throw new Exception (
 
@@ -297,7 +297,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			// 101 means the statement ran to completion; 100 (a returned row) also counts as
 			// failure here.
-			if (Evaluation_Result != 101)
+			if (Evaluation_Result != Operation_Results_Enumerator.SQLITE_DONE)
 			{
 				throw new Exception (
 
@@ -378,7 +378,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 			);
 
 
-			if (Evaluation_Result != 100)
+			if (Evaluation_Result != Operation_Results_Enumerator.SQLITE_ROW)
 			{
 				Table_Reference = null;
 
@@ -419,7 +419,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 				Prepared_Statement_Reference
 			);
 
-			while ( Evaluation_Result == 100 )
+			while ( Evaluation_Result == Operation_Results_Enumerator.SQLITE_ROW )
 			{
 				Initialize_and_Populate_new_Row 
 
@@ -624,7 +624,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 		{
 			switch ( Column_Type_Reference )
 			{
-				case 1 :
+				case Operation_Results_Enumerator.SQLITE_INTEGER :
 				{
 					Column_Reference =
 
@@ -640,7 +640,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 					break;
 				}
 
-				case 2 :
+				case Operation_Results_Enumerator.SQLITE_FLOAT :
 				{
 					Column_Reference =
 
@@ -656,7 +656,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 					break;
 				}
 
-				case 3 :
+				case Operation_Results_Enumerator.SQLITE_TEXT :
 				{
 					IntPtr Column_Text_Pointer =
 
@@ -679,7 +679,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 					break;
 				}
 
-				case 4 :
+				case Operation_Results_Enumerator.SQLITE_BLOB :
 				{
 					IntPtr Column_Blob_Pointer =
 
@@ -776,7 +776,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			try
 			{
-				if (Evaluation_Result == 100)
+				if (Evaluation_Result == Operation_Results_Enumerator.SQLITE_ROW)
 				{
 					Initialize_and_Populate_new_Row
 
@@ -926,7 +926,7 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			try
 			{
-				if (Evaluation_Result == 100)
+				if (Evaluation_Result == Operation_Results_Enumerator.SQLITE_ROW)
 				{	
 					int Column_Index = 0;
 					

@@ -1,4 +1,5 @@
 using System;
+using Assets.GameObjects.SQLite.Connection.Templates;
 
 namespace Assets.GameObjects.SQLite.Connection.Internal_Methods.Change_Database_Key_Method.Template
 {
@@ -21,7 +22,7 @@ namespace Assets.GameObjects.SQLite.Connection.Internal_Methods.Change_Database_
 		{
 			switch (Operation_Result_Reference)
 			{
-				case 26 :
+				case Operation_Results_Enumerator.SQLITE_NOTADB :
 				{
 					throw new Exception (
 					
@@ -29,7 +30,7 @@ namespace Assets.GameObjects.SQLite.Connection.Internal_Methods.Change_Database_
 					);
 				}
 
-				case 8 :
+				case Operation_Results_Enumerator.SQLITE_READONLY :
 				{
 					throw new AccessViolationException (
 					
@@ -37,7 +38,7 @@ namespace Assets.GameObjects.SQLite.Connection.Internal_Methods.Change_Database_
 					);
 				}
 
-				case 11 :
+				case Operation_Results_Enumerator.SQLITE_CORRUPT :
 				{
 					throw new Exception (
 					
@@ -49,7 +50,7 @@ namespace Assets.GameObjects.SQLite.Connection.Internal_Methods.Change_Database_
 			}
 
 			// Reached only for codes not matched above, so every nonzero result still throws.
-			if (Operation_Result_Reference != 0)
+			if (Operation_Result_Reference != Operation_Results_Enumerator.SQLITE_OK)
 			{
 				throw new Exception (
 
