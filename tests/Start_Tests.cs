@@ -1,5 +1,6 @@
 // The start-up jobs: the host's scene on the Android path and on the editor path.
 using System.IO;
+using Assets.GameObjects.SQLite.Connection.Templates;
 using Xunit;
 
 namespace Tests
@@ -20,6 +21,25 @@ namespace Tests
                 Assert.Equal(25L, Program_Session.Query(Path.Combine(Session.Circuits_Files_Folder_Path, "Sample Circuit Database.db"), "Select Count(*) From Components_Counts_Table"));
                 Assert.True(File.Exists(Path.Combine(Session.Circuits_Files_Folder_Path, "Template Database.tmpdb")));
                 Assert.True(Program_Session.Banner_Is_Shown());
+            }
+        }
+
+        [Fact]
+        public void The_Databases_Connection_Reads_A_Null_Value_As_Null_And_Each_Row_By_Its_Own_Type()
+        {
+            using (Program_Session Session = new Program_Session())
+            {
+                string Database_Path = Path.Combine(Session.External_Storage_Path, "Nulls.db");
+                Program_Session.Query(Database_Path, "Create Table Nulls_Table (Name_Column TEXT, Count_Column INTEGER); Insert Into Nulls_Table Values (Null, 3), ('Clock', Null)");
+                Connection Connection_Reference = new Connection();
+                Connection_Reference.Open_Database(ref Database_Path);
+                string Table_Query = "Select * From Nulls_Table";
+                Table Table_Reference = Connection_Reference.Execute_Query_with_Return_Table_Ref(ref Table_Query);
+                string Column_Query = "Select Name_Column From Nulls_Table";
+                object Column_Reference = Connection_Reference.Execute_Query_with_Return_Column_Ref(ref Column_Query);
+                Connection_Reference.Close_Database();
+                Assert.Equal(new object[] { null, 3, "Clock", null }, new object[] { Table_Reference[0]["Name_Column"], Table_Reference[0]["Count_Column"], Table_Reference[1]["Name_Column"], Table_Reference[1]["Count_Column"] });
+                Assert.Null(Column_Reference);
             }
         }
 

@@ -387,8 +387,8 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 
 			Table_Reference = new Table ();
 
-			// Column metadata is read after the first row arrives, since types are taken from that
-			// row and reused for later rows.
+			// Column metadata is read after the first row arrives; each row then reads its own
+			// types again.
 			Initialize_new_Columns_Properties_Holder 
 
 			(
@@ -446,8 +446,8 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 		}
 
 		/// <summary>
-		/// Column types come from the current row, so a column that is NULL there stores type 5 and
-		/// later rows fail in the lookup.
+		/// Column types come from the current row; Initialize_and_Populate_new_Row reads them again
+		/// for each later row, as a column that is NULL in one row may hold a value in the next.
 		/// </summary>
 		private void Initialize_new_Columns_Properties_Holder 
 		
@@ -566,8 +566,24 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 			
 			)
 			{
-				// A column type of 5 (NULL) reaches the default branch and throws, so NULL values
-				// are never returned.
+				Columns_Properties_Reference.Types
+
+				[
+					Columns_Iterator
+				]
+
+				=
+
+				External_Methods_Container
+
+				.Get_Column_Type 
+				(
+					Prepared_Statement_Reference, 
+					
+					Columns_Iterator
+				);
+
+				// A column type of 5 (NULL) gives a null value.
 				Find_Not_Null_Column
 
 				(
@@ -607,8 +623,8 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 		}
 
 		/// <summary>
-		/// Reads one value by its SQLite type code: 1 integer, 2 float, 3 text, 4 blob; anything
-		/// else throws.
+		/// Reads one value by its SQLite type code: 1 integer, 2 float, 3 text, 4 blob, 5 null;
+		/// anything else throws.
 		/// </summary>
 		private void Find_Not_Null_Column
 
@@ -720,6 +736,13 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 					);
 
 					Column_Reference = Blob;
+
+					break;
+				}
+
+				case Operation_Results_Enumerator.SQLITE_NULL :
+				{
+					Column_Reference = null;
 
 					break;
 				}
@@ -888,7 +911,8 @@ namespace Assets.GameObjects.SQLite.Connection.Templates
 		}
 
 		/// <summary>
-		/// Returns the first column of the first row, or null when the query returns no rows.
+		/// Returns the first column of the first row, or null when the query returns no rows or the
+		/// value is NULL.
 		/// </summary>
 		internal object Execute_Query_with_Return_Column_Ref
 
